@@ -33,10 +33,11 @@ namespace OlivePress
             {
                 // The folder is read back from a text file on every access, so each use reflects
                 // the last value written by the setter.
-                return File.ReadAllText(Globals.Application.DataPath + "DatabaseFilePath.txt");
+                return File.Exists(Globals.Application.DataPath + "DatabaseFilePath.txt") ? File.ReadAllText(Globals.Application.DataPath + "DatabaseFilePath.txt") : "";
             }
             set
             {
+                Directory.CreateDirectory(Globals.Application.DataPath);
                 File.WriteAllText(Globals.Application.DataPath +
                     "DatabaseFilePath.txt", value);
 
@@ -136,6 +137,7 @@ namespace OlivePress
 
             recordsTA = new OlivePressDataSetTableAdapters.RecordsTableAdapter();
             recordsTA.InitTableAdapter();
+            recordsTA.Adapter.RowUpdating += OnRowUpdating;
             recordsTA.Connection = connection;
 
             expensesTA = new OlivePressDataSetTableAdapters.ExpensesTableAdapter();

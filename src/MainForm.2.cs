@@ -6,7 +6,6 @@ using System.Windows.Forms;
 
 using OlivePress.Properties;
 
-using xp = XPCommonControls;
 using Janus.Windows.Ribbon;
 using Janus.Windows.GridEX;
 using Janus.Windows.ExplorerBar;
@@ -246,6 +245,9 @@ namespace OlivePress
                 // create one.
                 RecordForm form = new RecordForm(recordID);
                 form.ShowDialog(this);
+                // The record may have been canceled there, which changes the commands and totals.
+                UpdateCommands();
+                ShowTotals();
                 // A form shown with ShowDialog is not disposed when it closes, so it is disposed
                 // here.
                 form.Dispose();

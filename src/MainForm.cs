@@ -15,7 +15,6 @@ using Janus.Windows.FilterEditor;
 using Janus.Windows.GridEX;
 using Janus.Windows.Common;
 using Janus.Windows.Ribbon;
-using OlivePress.AdvancedOilSheet;
 
 
 namespace OlivePress
@@ -79,8 +78,7 @@ namespace OlivePress
                    //-----------------------------
                    // setting the Records commands
                    recordsRibbonGroup.Visible = recordsPanel.Closed == false;
-                   // The canceled record report entry is only ever disabled in this method;
-                   // nothing here enables it again.
+                   // The canceled record report entry is enabled below only for a canceled record.
                    recordReportCommand.Enabled = false;
                    editRecordCtxCommand.Enabled = false;
                    deleteRecordCommand.Enabled = false;
@@ -130,6 +128,8 @@ namespace OlivePress
                            recordReportCtxCommand.Enabled = true;
 
                            recordsExplorerBar.Groups["Reports"].Items["RecordReport"].Enabled = true;
+                           recordsExplorerBar.Groups["Reports"].Items["CanceledRecordReport"].Enabled = recordRow.Canceled;
+                           canceledRecordReportCtxCommand.Visible = recordRow.Canceled;
                        }
                    }
 
@@ -702,6 +702,170 @@ namespace OlivePress
 
 
         #endregion Methods        
+
+        #region Events
+
+        private void MainForm_Load(object sender, EventArgs e)
+        {
+            try
+            {
+                // A first start has no database folder yet; the program goes on only once the
+                // chosen folder holds the database file.
+                Func<bool> databaseFound = () => File.Exists(OlivePress.Globals.Application.DataPath + "DatabaseFilePath.txt") &&
+                    File.Exists(Data.DatabaseFilePath + Resources.DatabaseFileName);
+                if (!databaseFound())
+                {
+                    ShowChangeDatabaseForm(true);
+                    if (!databaseFound())
+                        return;
+                }
+
+                Data.FillAllData();
+                contactsBindingSource.DataSource = Data.DataSet;
+                recordsBindingSource.DataSource = Data.DataSet;
+                expensesBindingSource.DataSource = Data.DataSet;
+
+                SetOilQualityExpression();
+                SetDacoControls();
+
+                LoadContactsGridLayout();
+                LoadRecordsGridLayout();
+                LoadExpensesGridLayout();
+
+                ShowTotals();
+                UpdateCommands();
+                UpdateStatusBar();
+            }
+            catch (CaughtedException ex)
+            {
+                OlivePress.Globals.Application.CloseSplash();
+                MessageBox.Show(ex.Message, OlivePress.Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                OlivePress.Globals.Application.CloseSplash();
+                MessageBox.Show(Resources.GeneralExceptionMessage, OlivePress.Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ExceptionHandler.RecordException(ex);
+            }
+        }
+
+        private void MainForm_Shown(object sender, EventArgs e)
+        {
+            OlivePress.Globals.Application.CloseSplash();
+            Activate();
+        }
+
+        private void MainForm_FormClosing(object sender, FormClosingEventArgs e)
+        {
+            try
+            {
+                SaveContactsGridLayout();
+                SaveRecordsGridLayout();
+                SaveExpensesGridLayout();
+                Properties.Settings.Default.Save();
+            }
+            catch (Exception ex)
+            {
+                ExceptionHandler.RecordException(ex);
+            }
+        }
+
+        private void MainForm_KeyDown(object sender, KeyEventArgs e)
+        {
+            // The commands' own shortcut keys (Ctrl+F3, Ctrl+F4, Ctrl+F5) are raised by the
+            // ribbon, so no key is left for the form to handle here.
+        }
+
+        private void timer_Tick(object sender, EventArgs e)
+        {
+            UpdateStatusBar();
+        }
+
+        private void ribbon_CommandClick(object sender, CommandEventArgs e)
+        {
+            Cursor.Current = Cursors.WaitCursor;
+            try
+            {
+                switch (e.Command.Key)
+                {
+                    case "NewContact": NewContact(); break;
+                    case "EditContact": EditData(contactsGrid.SelectedItems[0].GetRow()); break;
+                    case "DeleteContact": DeleteContact(); break;
+                    case "NewRecord": NewRecord(); break;
+                    case "DeleteRecord": DeleteRecord(); break;
+                    case "NewExpense": NewExpense(); break;
+                    case "EditExpense": EditData(expensesGrid.SelectedItems[0].GetRow()); break;
+                    case "DeleteExpense": DeleteExpense(); break;
+                    case "AdvancedFilter": ToggleAdvancedFilter(); break;
+                    case "ClearFilters": ClearFilters(); break;
+                    case "RefreshData": RefreshData(); break;
+                    case "RecordReport": ShowRecordReport(); break;
+                    case "Settings": ShowSettings(); break;
+                    case "CompanyLogo": ShowCompanyDataForm(); break;
+                    case "ChangeDatabase": ShowChangeDatabaseForm(false); break;
+                    case "AboutApp": ShowAboutForm(); break;
+                    case "Exit": Close(); break;
+                }
+            }
+            catch (CaughtedException ex)
+            {
+                MessageBox.Show(ex.Message, OlivePress.Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(Resources.GeneralExceptionMessage, OlivePress.Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ExceptionHandler.RecordException(ex);
+            }
+            finally
+            {
+                Cursor.Current = Cursors.Default;
+            }
+        }
+
+        private void panelManager_GroupSelectedPanelChanged(object sender, GroupSelectedPanelChangedEventArgs e)
+        {
+            try
+            {
+                // Each navigator panel opens its own data panel and closes the others.
+                introPanel.Closed = e.Panel != introNavigationPanel;
+                contactsPanel.Closed = contactsDataPanel.Closed = e.Panel != contactsNavigationPanel;
+                recordsPanel.Closed = recordsDataPanel.Closed = e.Panel != recordsNavigationPanel;
+                expensesPanel.Closed = expensesDataPanel.Closed = e.Panel != expensesNavigationPanel;
+                reportsPanel.Closed = e.Panel != reportsNavigationPanel;
+
+                UpdateCommands();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(Resources.GeneralExceptionMessage, OlivePress.Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ExceptionHandler.RecordException(ex);
+            }
+        }
+
+        private void grid_SelectionChanged(object sender, EventArgs e)
+        {
+            UpdateCommands();
+        }
+
+        private void grid_RowDoubleClick(object sender, RowActionEventArgs e)
+        {
+            EditData(e.Row);
+        }
+
+        private void montlyOilProductionReportLnk_LinkClicked(object sender, LinkLabelLinkClickedEventArgs e)
+        {
+            try
+            {
+                OlivePress.Reporting.Reports.ShowMontlyOilProductionReportForm();
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(Resources.GeneralExceptionMessage, OlivePress.Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ExceptionHandler.RecordException(ex);
+            }
+        }
+
+        #endregion Events
 
         #region Contacts Handling
 

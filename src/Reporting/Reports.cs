@@ -1,4 +1,3 @@
-using OlivePress.Data;
 using OlivePress.Properties;
 using System;
 using System.Collections.Generic;
@@ -702,7 +701,7 @@ namespace OlivePress.Reporting
         static void PrepareRecordReport(OlivePressDataSet.ContactsDataTable contactsDT, OlivePressDataSet.RecordsDataTable recordsDT, RecordDocumentType documentType)
         {
             // load the report layout
-            if (documentType == RecordDocumentType.Receipt)
+            if (documentType == RecordDocumentType.Preprinted)
             {
                 report.Load(AppDomain.CurrentDomain.BaseDirectory + "OlivePressReportsDraft.xml", "RecordReport");
                 // Only row 0 of each table is read. Both tables must hold at least one row, or the
@@ -895,7 +894,7 @@ namespace OlivePress.Reporting
         static void PrepareCanceledRecordReport(OlivePressDataSet.ContactsDataTable contactsDT, OlivePressDataSet.RecordsDataTable recordsDT, RecordDocumentType documentType)
         {
             // load the report layout
-            if (documentType == RecordDocumentType.Receipt)
+            if (documentType == RecordDocumentType.Preprinted)
             {
                 report.Load(AppDomain.CurrentDomain.BaseDirectory + "OlivePressReportsDraft.xml", "CanceledRecordReport");
                 // The canceled receipt requires the same non-empty tables as the normal one.

@@ -1,0 +1,330 @@
+using System.Drawing;
+using System.Windows.Forms;
+
+namespace OlivePress
+{
+    partial class SettingsForm
+    {
+        private System.ComponentModel.IContainer components = null;
+        private GroupBox companyGrpBox, pricesGrpBox, qualityGrpBox;
+        private TextBox brandNameTxtBox, ownerTxtBox, codeTxtBox, afmTxtBox, headquartersTxtBox, addressTxtBox, phoneTxtBox, paymentWayTxtBox, agriculturalAddressTxtBox;
+        private NumericUpDown oilPriceNum, oilCorePriceNum, wristPriceNum, oilFpaNum, oilCoreFpaNum, specialVirginNum, virginNum;
+        private Label label1, label2, label3, label4, label5, label6, label7, label8, label9, label10, label11, label12, label13, label14, label15, label16;
+        private CheckBox enableDacoChkBox, resetGridsChkBox;
+        private Button okBtn, cancelBtn;
+        private BindingSource settingsBindingSource;
+        private OlivePressDataSet olivePressDataSet;
+
+        protected override void Dispose(bool disposing)
+        {
+            if (disposing && (components != null))
+            {
+                components.Dispose();
+            }
+            base.Dispose(disposing);
+        }
+
+        #region Windows Form Designer generated code
+
+        private void InitializeComponent()
+        {
+            this.components = new System.ComponentModel.Container();
+            this.companyGrpBox = new GroupBox();
+            this.label1 = new Label();
+            this.brandNameTxtBox = new TextBox();
+            this.label2 = new Label();
+            this.ownerTxtBox = new TextBox();
+            this.label3 = new Label();
+            this.codeTxtBox = new TextBox();
+            this.label4 = new Label();
+            this.afmTxtBox = new TextBox();
+            this.label5 = new Label();
+            this.headquartersTxtBox = new TextBox();
+            this.label6 = new Label();
+            this.addressTxtBox = new TextBox();
+            this.label7 = new Label();
+            this.phoneTxtBox = new TextBox();
+            this.label8 = new Label();
+            this.paymentWayTxtBox = new TextBox();
+            this.label9 = new Label();
+            this.agriculturalAddressTxtBox = new TextBox();
+            this.pricesGrpBox = new GroupBox();
+            this.label10 = new Label();
+            this.oilPriceNum = new NumericUpDown();
+            this.label11 = new Label();
+            this.oilCorePriceNum = new NumericUpDown();
+            this.label12 = new Label();
+            this.wristPriceNum = new NumericUpDown();
+            this.label13 = new Label();
+            this.oilFpaNum = new NumericUpDown();
+            this.label14 = new Label();
+            this.oilCoreFpaNum = new NumericUpDown();
+            this.qualityGrpBox = new GroupBox();
+            this.label15 = new Label();
+            this.specialVirginNum = new NumericUpDown();
+            this.label16 = new Label();
+            this.virginNum = new NumericUpDown();
+            this.enableDacoChkBox = new CheckBox();
+            this.resetGridsChkBox = new CheckBox();
+            this.okBtn = new Button();
+            this.cancelBtn = new Button();
+            this.settingsBindingSource = new BindingSource(this.components);
+            this.olivePressDataSet = new OlivePressDataSet();
+            this.companyGrpBox.SuspendLayout();
+            this.pricesGrpBox.SuspendLayout();
+            this.qualityGrpBox.SuspendLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.settingsBindingSource)).BeginInit();
+            ((System.ComponentModel.ISupportInitialize)(this.olivePressDataSet)).BeginInit();
+            this.SuspendLayout();
+            // companyGrpBox
+            this.companyGrpBox.Controls.Add(this.label1);
+            this.companyGrpBox.Controls.Add(this.brandNameTxtBox);
+            this.companyGrpBox.Controls.Add(this.label2);
+            this.companyGrpBox.Controls.Add(this.ownerTxtBox);
+            this.companyGrpBox.Controls.Add(this.label3);
+            this.companyGrpBox.Controls.Add(this.codeTxtBox);
+            this.companyGrpBox.Controls.Add(this.label4);
+            this.companyGrpBox.Controls.Add(this.afmTxtBox);
+            this.companyGrpBox.Controls.Add(this.label5);
+            this.companyGrpBox.Controls.Add(this.headquartersTxtBox);
+            this.companyGrpBox.Controls.Add(this.label6);
+            this.companyGrpBox.Controls.Add(this.addressTxtBox);
+            this.companyGrpBox.Controls.Add(this.label7);
+            this.companyGrpBox.Controls.Add(this.phoneTxtBox);
+            this.companyGrpBox.Controls.Add(this.label8);
+            this.companyGrpBox.Controls.Add(this.paymentWayTxtBox);
+            this.companyGrpBox.Controls.Add(this.label9);
+            this.companyGrpBox.Controls.Add(this.agriculturalAddressTxtBox);
+            this.companyGrpBox.Location = new Point(12, 12);
+            this.companyGrpBox.Name = "companyGrpBox";
+            this.companyGrpBox.Size = new Size(440, 262);
+            this.companyGrpBox.TabStop = false;
+            this.companyGrpBox.Text = "Στοιχεία επιχείρησης";
+            this.label1.AutoSize = true;
+            this.label1.Location = new Point(8, 25);
+            this.label1.Text = "Επωνυμία:";
+            this.brandNameTxtBox.DataBindings.Add(new Binding("Text", this.settingsBindingSource, "CompanyBrandName", true));
+            this.brandNameTxtBox.Location = new Point(180, 22);
+            this.brandNameTxtBox.Name = "brandNameTxtBox";
+            this.brandNameTxtBox.Size = new Size(250, 20);
+            this.label2.AutoSize = true;
+            this.label2.Location = new Point(8, 51);
+            this.label2.Text = "Ιδιοκτήτης:";
+            this.ownerTxtBox.DataBindings.Add(new Binding("Text", this.settingsBindingSource, "CompanyOwner", true));
+            this.ownerTxtBox.Location = new Point(180, 48);
+            this.ownerTxtBox.Name = "ownerTxtBox";
+            this.ownerTxtBox.Size = new Size(250, 20);
+            this.label3.AutoSize = true;
+            this.label3.Location = new Point(8, 77);
+            this.label3.Text = "Κωδικός:";
+            this.codeTxtBox.DataBindings.Add(new Binding("Text", this.settingsBindingSource, "CompanyCode", true));
+            this.codeTxtBox.Location = new Point(180, 74);
+            this.codeTxtBox.Name = "codeTxtBox";
+            this.codeTxtBox.Size = new Size(250, 20);
+            this.label4.AutoSize = true;
+            this.label4.Location = new Point(8, 103);
+            this.label4.Text = "Α.Φ.Μ.:";
+            this.afmTxtBox.DataBindings.Add(new Binding("Text", this.settingsBindingSource, "CompanyAfm", true));
+            this.afmTxtBox.Location = new Point(180, 100);
+            this.afmTxtBox.Name = "afmTxtBox";
+            this.afmTxtBox.Size = new Size(250, 20);
+            this.label5.AutoSize = true;
+            this.label5.Location = new Point(8, 129);
+            this.label5.Text = "Έδρα:";
+            this.headquartersTxtBox.DataBindings.Add(new Binding("Text", this.settingsBindingSource, "CompanyHeadquarters", true));
+            this.headquartersTxtBox.Location = new Point(180, 126);
+            this.headquartersTxtBox.Name = "headquartersTxtBox";
+            this.headquartersTxtBox.Size = new Size(250, 20);
+            this.label6.AutoSize = true;
+            this.label6.Location = new Point(8, 155);
+            this.label6.Text = "Διεύθυνση:";
+            this.addressTxtBox.DataBindings.Add(new Binding("Text", this.settingsBindingSource, "CompanyAddress", true));
+            this.addressTxtBox.Location = new Point(180, 152);
+            this.addressTxtBox.Name = "addressTxtBox";
+            this.addressTxtBox.Size = new Size(250, 20);
+            this.label7.AutoSize = true;
+            this.label7.Location = new Point(8, 181);
+            this.label7.Text = "Τηλέφωνο:";
+            this.phoneTxtBox.DataBindings.Add(new Binding("Text", this.settingsBindingSource, "CompanyPhone", true));
+            this.phoneTxtBox.Location = new Point(180, 178);
+            this.phoneTxtBox.Name = "phoneTxtBox";
+            this.phoneTxtBox.Size = new Size(250, 20);
+            this.label8.AutoSize = true;
+            this.label8.Location = new Point(8, 207);
+            this.label8.Text = "Τρόπος πληρωμής:";
+            this.paymentWayTxtBox.DataBindings.Add(new Binding("Text", this.settingsBindingSource, "PaymentWay", true));
+            this.paymentWayTxtBox.Location = new Point(180, 204);
+            this.paymentWayTxtBox.Name = "paymentWayTxtBox";
+            this.paymentWayTxtBox.Size = new Size(250, 20);
+            this.label9.AutoSize = true;
+            this.label9.Location = new Point(8, 233);
+            this.label9.Text = "Δ/νση Αγροτικής Ανάπτυξης:";
+            this.agriculturalAddressTxtBox.DataBindings.Add(new Binding("Text", this.settingsBindingSource, "AgriculturalDevelopmentAddress", true));
+            this.agriculturalAddressTxtBox.Location = new Point(180, 230);
+            this.agriculturalAddressTxtBox.Name = "agriculturalAddressTxtBox";
+            this.agriculturalAddressTxtBox.Size = new Size(250, 20);
+            // pricesGrpBox
+            this.pricesGrpBox.Controls.Add(this.label10);
+            this.pricesGrpBox.Controls.Add(this.oilPriceNum);
+            this.pricesGrpBox.Controls.Add(this.label11);
+            this.pricesGrpBox.Controls.Add(this.oilCorePriceNum);
+            this.pricesGrpBox.Controls.Add(this.label12);
+            this.pricesGrpBox.Controls.Add(this.wristPriceNum);
+            this.pricesGrpBox.Controls.Add(this.label13);
+            this.pricesGrpBox.Controls.Add(this.oilFpaNum);
+            this.pricesGrpBox.Controls.Add(this.label14);
+            this.pricesGrpBox.Controls.Add(this.oilCoreFpaNum);
+            this.pricesGrpBox.Location = new Point(460, 12);
+            this.pricesGrpBox.Name = "pricesGrpBox";
+            this.pricesGrpBox.Size = new Size(338, 160);
+            this.pricesGrpBox.TabStop = false;
+            this.pricesGrpBox.Text = "Τιμές και Φ.Π.Α.";
+            this.label10.AutoSize = true;
+            this.label10.Location = new Point(8, 25);
+            this.label10.Text = "Τιμή λαδιού ανά κιλό (€):";
+            this.oilPriceNum.DataBindings.Add(new Binding("Value", this.settingsBindingSource, "OilPerKiloPrice", true));
+            this.oilPriceNum.DecimalPlaces = 3;
+            this.oilPriceNum.Increment = 0.01M;
+            this.oilPriceNum.Maximum = 1000M;
+            this.oilPriceNum.Location = new Point(240, 22);
+            this.oilPriceNum.Name = "oilPriceNum";
+            this.oilPriceNum.Size = new Size(90, 20);
+            this.label11.AutoSize = true;
+            this.label11.Location = new Point(8, 51);
+            this.label11.Text = "Τιμή πυρήνα ανά κιλό (€):";
+            this.oilCorePriceNum.DataBindings.Add(new Binding("Value", this.settingsBindingSource, "OilCorePerKiloPrice", true));
+            this.oilCorePriceNum.DecimalPlaces = 3;
+            this.oilCorePriceNum.Increment = 0.01M;
+            this.oilCorePriceNum.Maximum = 1000M;
+            this.oilCorePriceNum.Location = new Point(240, 48);
+            this.oilCorePriceNum.Name = "oilCorePriceNum";
+            this.oilCorePriceNum.Size = new Size(90, 20);
+            this.label12.AutoSize = true;
+            this.label12.Location = new Point(8, 77);
+            this.label12.Text = "Τιμή καρπού ανά κιλό (€):";
+            this.wristPriceNum.DataBindings.Add(new Binding("Value", this.settingsBindingSource, "WristPerKiloPrice", true));
+            this.wristPriceNum.DecimalPlaces = 3;
+            this.wristPriceNum.Increment = 0.01M;
+            this.wristPriceNum.Maximum = 1000M;
+            this.wristPriceNum.Location = new Point(240, 74);
+            this.wristPriceNum.Name = "wristPriceNum";
+            this.wristPriceNum.Size = new Size(90, 20);
+            this.label13.AutoSize = true;
+            this.label13.Location = new Point(8, 103);
+            this.label13.Text = "Συντελεστής Φ.Π.Α. λαδιού:";
+            this.oilFpaNum.DataBindings.Add(new Binding("Value", this.settingsBindingSource, "OilFPAFactor", true));
+            this.oilFpaNum.DecimalPlaces = 2;
+            this.oilFpaNum.Increment = 0.01M;
+            this.oilFpaNum.Maximum = 1M;
+            this.oilFpaNum.Location = new Point(240, 100);
+            this.oilFpaNum.Name = "oilFpaNum";
+            this.oilFpaNum.Size = new Size(90, 20);
+            this.label14.AutoSize = true;
+            this.label14.Location = new Point(8, 129);
+            this.label14.Text = "Συντελεστής Φ.Π.Α. πυρήνα:";
+            this.oilCoreFpaNum.DataBindings.Add(new Binding("Value", this.settingsBindingSource, "OilCoreFPAFactor", true));
+            this.oilCoreFpaNum.DecimalPlaces = 2;
+            this.oilCoreFpaNum.Increment = 0.01M;
+            this.oilCoreFpaNum.Maximum = 1M;
+            this.oilCoreFpaNum.Location = new Point(240, 126);
+            this.oilCoreFpaNum.Name = "oilCoreFpaNum";
+            this.oilCoreFpaNum.Size = new Size(90, 20);
+            // qualityGrpBox
+            this.qualityGrpBox.Controls.Add(this.label15);
+            this.qualityGrpBox.Controls.Add(this.specialVirginNum);
+            this.qualityGrpBox.Controls.Add(this.label16);
+            this.qualityGrpBox.Controls.Add(this.virginNum);
+            this.qualityGrpBox.Location = new Point(460, 180);
+            this.qualityGrpBox.Name = "qualityGrpBox";
+            this.qualityGrpBox.Size = new Size(338, 94);
+            this.qualityGrpBox.TabStop = false;
+            this.qualityGrpBox.Text = "Ποιότητα λαδιού (μέγιστη οξύτητα)";
+            this.label15.AutoSize = true;
+            this.label15.Location = new Point(8, 25);
+            this.label15.Text = "Εξαιρετικό παρθένο έως:";
+            this.specialVirginNum.DataBindings.Add(new Binding("Value", this.settingsBindingSource, "SpecialVirginOilMaxSharpness", true));
+            this.specialVirginNum.DecimalPlaces = 2;
+            this.specialVirginNum.Increment = 0.1M;
+            this.specialVirginNum.Maximum = 100M;
+            this.specialVirginNum.Location = new Point(240, 22);
+            this.specialVirginNum.Name = "specialVirginNum";
+            this.specialVirginNum.Size = new Size(90, 20);
+            this.label16.AutoSize = true;
+            this.label16.Location = new Point(8, 51);
+            this.label16.Text = "Παρθένο έως:";
+            this.virginNum.DataBindings.Add(new Binding("Value", this.settingsBindingSource, "VirginOilMaxSharpness", true));
+            this.virginNum.DecimalPlaces = 2;
+            this.virginNum.Increment = 0.1M;
+            this.virginNum.Maximum = 100M;
+            this.virginNum.Location = new Point(240, 48);
+            this.virginNum.Name = "virginNum";
+            this.virginNum.Size = new Size(90, 20);
+            // enableDacoChkBox
+            this.enableDacoChkBox.AutoSize = true;
+            this.enableDacoChkBox.DataBindings.Add(new Binding("Checked", this.settingsBindingSource, "EnableDaco", true));
+            this.enableDacoChkBox.Location = new Point(12, 284);
+            this.enableDacoChkBox.Name = "enableDacoChkBox";
+            this.enableDacoChkBox.Text = "Να εμφανίζονται οι στήλες DACO στα παραστατικά";
+            this.enableDacoChkBox.UseVisualStyleBackColor = true;
+            // resetGridsChkBox
+            this.resetGridsChkBox.AutoSize = true;
+            this.resetGridsChkBox.Location = new Point(12, 308);
+            this.resetGridsChkBox.Name = "resetGridsChkBox";
+            this.resetGridsChkBox.Text = "Επαναφορά των αρχικών ρυθμίσεων των πινάκων";
+            this.resetGridsChkBox.UseVisualStyleBackColor = true;
+            // okBtn
+            this.okBtn.Location = new Point(642, 304);
+            this.okBtn.Name = "okBtn";
+            this.okBtn.Size = new Size(75, 23);
+            this.okBtn.Text = "Ok";
+            this.okBtn.UseVisualStyleBackColor = true;
+            this.okBtn.Click += new System.EventHandler(this.okBtn_Click);
+            // cancelBtn
+            this.cancelBtn.DialogResult = DialogResult.Cancel;
+            this.cancelBtn.Location = new Point(723, 304);
+            this.cancelBtn.Name = "cancelBtn";
+            this.cancelBtn.Size = new Size(75, 23);
+            this.cancelBtn.Text = "Άκυρο";
+            this.cancelBtn.UseVisualStyleBackColor = true;
+            // settingsBindingSource
+            this.settingsBindingSource.DataMember = "Settings";
+            this.settingsBindingSource.DataSource = this.olivePressDataSet;
+            // olivePressDataSet
+            this.olivePressDataSet.DataSetName = "OlivePressDataSet";
+            // SettingsForm
+            this.AcceptButton = this.okBtn;
+            this.AutoScaleDimensions = new SizeF(6F, 13F);
+            this.AutoScaleMode = AutoScaleMode.Font;
+            this.CancelButton = this.cancelBtn;
+            this.ClientSize = new Size(810, 339);
+            this.Controls.Add(this.companyGrpBox);
+            this.Controls.Add(this.pricesGrpBox);
+            this.Controls.Add(this.qualityGrpBox);
+            this.Controls.Add(this.enableDacoChkBox);
+            this.Controls.Add(this.resetGridsChkBox);
+            this.Controls.Add(this.okBtn);
+            this.Controls.Add(this.cancelBtn);
+            this.FormBorderStyle = FormBorderStyle.FixedDialog;
+            this.MaximizeBox = false;
+            this.MinimizeBox = false;
+            this.Name = "SettingsForm";
+            this.ShowIcon = false;
+            this.ShowInTaskbar = false;
+            this.StartPosition = FormStartPosition.CenterParent;
+            this.Text = "Ρυθμίσεις";
+            this.FormClosing += new FormClosingEventHandler(this.SettingsForm_FormClosing);
+            this.companyGrpBox.ResumeLayout(false);
+            this.companyGrpBox.PerformLayout();
+            this.pricesGrpBox.ResumeLayout(false);
+            this.pricesGrpBox.PerformLayout();
+            this.qualityGrpBox.ResumeLayout(false);
+            this.qualityGrpBox.PerformLayout();
+            ((System.ComponentModel.ISupportInitialize)(this.settingsBindingSource)).EndInit();
+            ((System.ComponentModel.ISupportInitialize)(this.olivePressDataSet)).EndInit();
+            this.ResumeLayout(false);
+            this.PerformLayout();
+        }
+
+        #endregion
+    }
+}
