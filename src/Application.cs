@@ -234,6 +234,10 @@ public static class Application {
                 
                 // Start the thread, which shows the SplashForm
                 splashThread.Start();
+
+                // Text drawing is not safe on two threads at once under Mono, so the main
+                // thread goes on once the splash has drawn its texts.
+                SplashForm.Drawn.WaitOne(5000);
             }
         }
 

@@ -15,6 +15,7 @@ using Janus.Windows.FilterEditor;
 using Janus.Windows.GridEX;
 using Janus.Windows.Common;
 using Janus.Windows.Ribbon;
+using InheritableBoolean = Janus.Windows.GridEX.InheritableBoolean;
 
 
 namespace OlivePress
@@ -715,6 +716,7 @@ namespace OlivePress
                     File.Exists(Data.DatabaseFilePath + Resources.DatabaseFileName);
                 if (!databaseFound())
                 {
+                    OlivePress.Globals.Application.CloseSplash();
                     ShowChangeDatabaseForm(true);
                     if (!databaseFound())
                         return;
@@ -733,6 +735,11 @@ namespace OlivePress
                 LoadExpensesGridLayout();
 
                 ShowTotals();
+                totalsCaptionPane.Visible = true;
+                Text = OlivePress.Globals.Application.AssemblyTitle;
+
+                // The program starts on the intro panel.
+                navigationPanel.SelectedPanel = introNavigationPanel;
                 UpdateCommands();
                 UpdateStatusBar();
             }
@@ -772,8 +779,15 @@ namespace OlivePress
 
         private void MainForm_KeyDown(object sender, KeyEventArgs e)
         {
-            // The commands' own shortcut keys (Ctrl+F3, Ctrl+F4, Ctrl+F5) are raised by the
-            // ribbon, so no key is left for the form to handle here.
+            // F2 to F6 choose the navigator panels, as their captions show; the commands' own
+            // shortcut keys (Ctrl+F3, Ctrl+F4, Ctrl+F5) are raised by the ribbon.
+            UIPanel[] panels = { introNavigationPanel, contactsNavigationPanel, recordsNavigationPanel,
+                expensesNavigationPanel, reportsNavigationPanel };
+            if (!e.Control && e.KeyCode >= Keys.F2 && e.KeyCode <= Keys.F6)
+            {
+                navigationPanel.SelectedPanel = panels[e.KeyCode - Keys.F2];
+                e.Handled = true;
+            }
         }
 
         private void timer_Tick(object sender, EventArgs e)

@@ -143,11 +143,9 @@ namespace OlivePress
             public double DacoFactor { get => Get<double>("DacoFactor"); set => Set("DacoFactor", value); }
             public bool Canceled { get => Get<bool>("Canceled"); set => Set("Canceled", value); }
             public int CanceledRecordID { get => Get<int>("CanceledRecordID"); set => Set("CanceledRecordID", value); }
-            public string OilQualityTitle => Text("OilQualityTitle");
             public bool IsOriginPlaceIDNull() => IsNull("OriginPlaceID");
             public bool IsSharpnessNull() => IsNull("Sharpness");
             public bool IsCanceledRecordIDNull() => IsNull("CanceledRecordID");
-            public ContactsRow ContactsRow => (ContactsRow)GetParentRow("ContactsRecords");
             public OriginPlacesRow OriginPlacesRow => (OriginPlacesRow)GetParentRow("OriginPlacesRecords");
         }
 
@@ -176,7 +174,6 @@ namespace OlivePress
             public double Amount { get => Get<double>("Amount"); set => Set("Amount", value); }
             public double FPA { get => Get<double>("FPA"); set => Set("FPA", value); }
             public bool IsContactIDNull() => IsNull("ContactID");
-            public ContactsRow ContactsRow => (ContactsRow)GetParentRow("ContactsExpenses");
         }
 
         public class SettingsDataTable : Table<SettingsRow>

@@ -6,7 +6,8 @@ using System.Linq;
 namespace OlivePress.OlivePressDataSetTableAdapters
 {
     /// <summary>
-    /// Reads and writes one table of the database; the first column is the key.
+    /// Reads and writes one table of the database; the first column is the key. A fill replaces the
+    /// table's rows.
     /// </summary>
     public abstract class TableAdapter
     {
@@ -22,8 +23,6 @@ namespace OlivePress.OlivePressDataSetTableAdapters
         }
 
         public OleDbConnection Connection { get; set; }
-
-        public bool ClearBeforeFill { get; set; } = true;
 
         public void InitTableAdapter()
         {
@@ -52,8 +51,7 @@ namespace OlivePress.OlivePressDataSetTableAdapters
             foreach (object value in values)
                 select.Parameters.AddWithValue("?", value);
             Adapter.SelectCommand = select;
-            if (ClearBeforeFill)
-                dataTable.Clear();
+            dataTable.Clear();
             return Adapter.Fill(dataTable);
         }
 

@@ -310,7 +310,7 @@ namespace OlivePress
             this.Name = "SettingsForm";
             this.ShowIcon = false;
             this.ShowInTaskbar = false;
-            this.StartPosition = FormStartPosition.CenterParent;
+            this.StartPosition = FormStartPosition.CenterScreen;
             this.Text = "Ρυθμίσεις";
             this.FormClosing += new FormClosingEventHandler(this.SettingsForm_FormClosing);
             this.companyGrpBox.ResumeLayout(false);

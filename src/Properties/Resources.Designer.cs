@@ -36,5 +36,11 @@ namespace OlivePress.Properties
         internal static string OriginPlaceEmptyNameNotAllowedMessage { get { return ResourceManager.GetString("OriginPlaceEmptyNameNotAllowedMessage", Culture); } }
         internal static string PreviewText { get { return ResourceManager.GetString("PreviewText", Culture); } }
         internal static string PrinterNotSetError { get { return ResourceManager.GetString("PrinterNotSetError", Culture); } }
+        internal static string CancelRecordConfirmation { get { return ResourceManager.GetString("CancelRecordConfirmation", Culture); } }
+        internal static string RecordContactNotSelectedMessage { get { return ResourceManager.GetString("RecordContactNotSelectedMessage", Culture); } }
+        internal static string ContactIdentityNumberExistsMessage { get { return ResourceManager.GetString("ContactIdentityNumberExistsMessage", Culture); } }
+        internal static string ContactAFMExistsMessage { get { return ResourceManager.GetString("ContactAFMExistsMessage", Culture); } }
+        internal static string ExpenseDocumentNoExistsMessage { get { return ResourceManager.GetString("ExpenseDocumentNoExistsMessage", Culture); } }
+        internal static string ExpenseInvalidAmountMessage { get { return ResourceManager.GetString("ExpenseInvalidAmountMessage", Culture); } }
     }
 }

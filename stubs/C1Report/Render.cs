@@ -70,10 +70,10 @@ namespace C1.C1Report
         }
     }
 
-    // draws in the printer's hundredths of an inch (Mono's GDI+ lays text out wrongly in points)
+    // draws on a 200 dpi bitmap of the page
     class GdiCanvas : Canvas
     {
-        const float k = 100 / 72f;
+        const float k = 200 / 72f;
         Graphics g;
 
         static RectangleF S(RectangleF r)
@@ -88,7 +88,7 @@ namespace C1.C1Report
 
         public override void Text(Cell c, RectangleF r)
         {
-            using (Font f = new Font("DejaVu Sans", c.Size, c.Bold ? FontStyle.Bold : FontStyle.Regular))
+            using (Font f = new Font("DejaVu Sans", c.Size * k, c.Bold ? FontStyle.Bold : FontStyle.Regular, GraphicsUnit.Pixel))
             using (StringFormat sf = new StringFormat(StringFormatFlags.NoWrap) { Alignment = c.Right ? StringAlignment.Far : StringAlignment.Near, Trimming = StringTrimming.EllipsisCharacter })
             {
                 g.DrawString(c.Text, f, Brushes.Black, S(r), sf);
@@ -179,7 +179,16 @@ namespace C1.C1Report
             {
                 pages = report.Pages(b.Height);
             }
-            new GdiCanvas(e.Graphics).Page(pages[page], page + 1, b);
+            // Mono's GDI+ misplaces text on printer pages, so each page is drawn as a picture
+            using (Bitmap bitmap = new Bitmap(e.PageBounds.Width * 2, e.PageBounds.Height * 2))
+            {
+                using (Graphics g = Graphics.FromImage(bitmap))
+                {
+                    g.Clear(Color.White);
+                    new GdiCanvas(g).Page(pages[page], page + 1, b);
+                }
+                e.Graphics.DrawImage(bitmap, e.PageBounds);
+            }
             e.HasMorePages = ++page < pages.Count;
             base.OnPrintPage(e);
         }

@@ -80,7 +80,7 @@ namespace Janus.Windows.Common
 
         public void Show(SuperTipSettings settings)
         {
-            Form f = Form.ActiveForm;
+            Form f = Form.ActiveForm ?? Application.OpenForms.Cast<Form>().LastOrDefault();
             if (f == null)
                 return;
             active = f;

@@ -26,6 +26,12 @@ namespace Janus.Windows.ExplorerBar
     {
         internal readonly LinkLabel Link = new LinkLabel { LinkBehavior = LinkBehavior.HoverUnderline };
         private bool visible = true;
+        private Image image;
+
+        public ExplorerBarItem()
+        {
+            Link.Paint += (s, e) => ExplorerBar.PaintImage(Link, image, e);
+        }
 
         public string Key { get; set; }
         public string ToolTipText { get; set; }
@@ -54,12 +60,11 @@ namespace Janus.Windows.ExplorerBar
 
         public Image Image
         {
-            get => Link.Image;
+            get => image;
             set
             {
-                Link.Image = value;
-                Link.ImageAlign = ContentAlignment.MiddleLeft;
-                Link.Padding = new Padding(value == null ? 0 : 20, 0, 0, 0);
+                image = value;
+                ExplorerBar.ShowImage(Link, value);
             }
         }
     }
@@ -67,11 +72,13 @@ namespace Janus.Windows.ExplorerBar
     public class ExplorerBarGroup
     {
         internal readonly Label Header = new Label { BackColor = Color.FromArgb(214, 228, 245), ForeColor = Color.FromArgb(21, 66, 139),
-            ImageAlign = ContentAlignment.MiddleLeft, TextAlign = ContentAlignment.MiddleLeft };
+            TextAlign = ContentAlignment.MiddleLeft };
         internal ExplorerBar Bar;
+        private Image image;
 
         public ExplorerBarGroup()
         {
+            Header.Paint += (s, e) => ExplorerBar.PaintImage(Header, image, e);
             Items = new JanusCollection<ExplorerBarItem>(i => Bar?.AddItem(i), i => i.Key);
         }
 
@@ -88,11 +95,11 @@ namespace Janus.Windows.ExplorerBar
 
         public Image Image
         {
-            get => Header.Image;
+            get => image;
             set
             {
-                Header.Image = value;
-                Header.Padding = new Padding(value == null ? 0 : value.Width + 4, 0, 0, 0);
+                image = value;
+                ExplorerBar.ShowImage(Header, value);
             }
         }
     }
@@ -122,6 +129,19 @@ namespace Janus.Windows.ExplorerBar
 
         public event ItemEventHandler ItemClick;
 
+        // The image is painted at the left, the text starts after it.
+        internal static void ShowImage(Control c, Image image)
+        {
+            c.Padding = new Padding(image == null ? 0 : image.Width + 6, 0, 0, 0);
+            c.Invalidate();
+        }
+
+        internal static void PaintImage(Control c, Image image, PaintEventArgs e)
+        {
+            if (image != null)
+                e.Graphics.DrawImage(image, 2, (c.Height - image.Height) / 2, image.Width, image.Height);
+        }
+
         internal void AddItem(ExplorerBarItem i)
         {
             i.Link.LinkClicked += (s, e) => ItemClick?.Invoke(this, new ItemEventArgs(i));
@@ -146,7 +166,7 @@ namespace Janus.Windows.ExplorerBar
                 {
                     if (!i.Visible)
                         continue;
-                    int h = TextRenderer.MeasureText(i.Text, i.Link.Font, new Size(w - 16 - i.Link.Padding.Left, 0), TextFormatFlags.WordBreak).Height;
+                    int h = Math.Max(i.Image?.Height ?? 0, TextRenderer.MeasureText(i.Text, i.Link.Font, new Size(w - 16 - i.Link.Padding.Left, 0), TextFormatFlags.WordBreak).Height);
                     i.Link.SetBounds(14, y, w - 8, h + 2);
                     y += h + 8;
                 }

@@ -191,6 +191,7 @@ namespace Janus.Windows.Ribbon
     {
         internal readonly Panel Box = new Panel();
         internal readonly ToolStrip Strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, AutoSize = false,
+            LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow,
             RenderMode = ToolStripRenderMode.System, BackColor = Color.FromArgb(223, 234, 247), ShowItemToolTips = false };
         private readonly Label label = new Label { TextAlign = ContentAlignment.MiddleCenter, ForeColor = Color.FromArgb(21, 66, 139) };
         internal RibbonTab Tab;
@@ -204,7 +205,7 @@ namespace Janus.Windows.Ribbon
             Commands = new JanusCollection<CommandBase>(c =>
             {
                 ToolStripItem i = c.CreateItem(false, x => Tab?.Ribbon?.Raise(x));
-                i.MouseHover += (s, e) => Tab?.Ribbon?.Hover();
+                i.MouseEnter += (s, e) => Tab?.Ribbon?.Hover();
                 Strip.Items.Add(i);
                 Box.Parent?.PerformLayout();
             });
@@ -225,7 +226,11 @@ namespace Janus.Windows.Ribbon
         public bool Visible
         {
             get => visible;
-            set { visible = Box.Visible = value; }
+            set
+            {
+                visible = Box.Visible = value;
+                Box.Parent?.PerformLayout();
+            }
         }
 
         internal int Arrange(int x, int height)
@@ -238,9 +243,25 @@ namespace Janus.Windows.Ribbon
         }
     }
 
+    // Places the visible groups of its tab side by side.
+    internal class GroupsPanel : Panel
+    {
+        internal RibbonTab Tab;
+
+        protected override void OnLayout(LayoutEventArgs e)
+        {
+            base.OnLayout(e);
+            if (Tab == null)
+                return;
+            int x = 4;
+            foreach (RibbonGroup g in Tab.Groups.Where(g => g.Visible))
+                x += g.Arrange(x, Height) + 2;
+        }
+    }
+
     public class RibbonTab
     {
-        internal readonly Panel Page = new Panel();
+        internal readonly GroupsPanel Page = new GroupsPanel();
         internal readonly ToolStripButton Button = new ToolStripButton();
         internal Ribbon Ribbon;
 
@@ -252,12 +273,7 @@ namespace Janus.Windows.Ribbon
                 Page.Controls.Add(g.Box);
                 Page.PerformLayout();
             });
-            Page.Layout += (s, e) =>
-            {
-                int x = 4;
-                foreach (RibbonGroup g in Groups.Where(g => g.Visible))
-                    x += g.Arrange(x, Page.Height) + 2;
-            };
+            Page.Tab = this;
         }
 
         public JanusCollection<RibbonGroup> Groups { get; }
@@ -291,7 +307,8 @@ namespace Janus.Windows.Ribbon
 
     public class Ribbon : Panel, ISupportInitialize
     {
-        private readonly ToolStrip top = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System };
+        private readonly ToolStrip top = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, RenderMode = ToolStripRenderMode.System,
+            ShowItemToolTips = false };
         private readonly ToolStripDropDownButton file = new ToolStripDropDownButton { ShowDropDownArrow = false, ForeColor = Color.White,
             BackColor = Color.FromArgb(42, 87, 154) };
         private readonly Panel body = new Panel { Dock = DockStyle.Fill };
@@ -347,7 +364,7 @@ namespace Janus.Windows.Ribbon
             set => file.Text = Regex.Match(value ?? "", "<Text>(.*?)</Text>").Groups[1].Value;
         }
 
-        public RibbonTab SelectedTab
+        private RibbonTab SelectedTab
         {
             get => selected;
             set

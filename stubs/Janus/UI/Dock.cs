@@ -307,10 +307,9 @@ namespace Janus.Windows.UI.Dock
             {
                 UIPanelBase p = (UIPanelBase)b.Tag;
                 UIPanel u = p as UIPanel;
-                Image img = u?.Image ?? u?.Icon?.ToBitmap();
                 b.Visible = Navigator;
                 b.Text = p.Text;
-                b.Image = img == null ? null : new Bitmap(img, 24, 24);
+                b.Image = u?.Image ?? u?.Icon?.ToBitmap();
                 b.BackColor = p == selected ? Color.FromArgb(255, 226, 148) : Color.FromArgb(214, 228, 245);
                 b.FlatAppearance.BorderColor = Color.FromArgb(160, 188, 228);
             }

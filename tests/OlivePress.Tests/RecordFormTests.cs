@@ -1,0 +1,148 @@
+using System;
+using System.Diagnostics;
+using System.IO;
+using System.Windows.Forms;
+using Janus.Windows.EditControls;
+using Janus.Windows.GridEX.EditControls;
+using Xunit;
+
+namespace OlivePress.Tests
+{
+    /// <summary>
+    /// Drives RecordForm and OriginPlacesForm as a user would, on a new database for each test.
+    /// </summary>
+    public class RecordFormTests : IDisposable
+    {
+        private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()) + Path.DirectorySeparatorChar;
+        private string answered;
+
+        public RecordFormTests()
+        {
+            Directory.CreateDirectory(folder);
+            Process.Start(new ProcessStartInfo("sqlite3", "\"" + folder + Properties.Resources.DatabaseFileName + "\" \".read '" +
+                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OlivePress.sql") + "'\"") { UseShellExecute = false }).WaitForExit();
+            Data.DatabaseFilePath = folder;
+            Data.FillAllData();
+            OlivePressDataSet.ContactsRow contact = Data.DataSet.Contacts.NewContactsRow();
+            contact.ContactID = 1;
+            contact.FullName = "Παπαδόπουλος Γιώργος";
+            Data.DataSet.Contacts.AddContactsRow(contact);
+            Data.DataSet.OriginPlaces.Rows.Add(null, "Κάμπος", 0.35);
+            Data.SaveAllData();
+        }
+
+        public void Dispose()
+        {
+            Directory.Delete(folder, true);
+        }
+
+        /// <summary>
+        /// Answers the next message box with the given button and keeps its text.
+        /// </summary>
+        private void Answer(DialogResult result)
+        {
+            Timer timer = new Timer { Interval = 50 };
+            timer.Tick += (s, e) =>
+            {
+                foreach (Form form in System.Windows.Forms.Application.OpenForms)
+                    if (form.Modal)
+                    {
+                        timer.Stop();
+                        answered = form.Text;
+                        form.DialogResult = result;
+                        return;
+                    }
+            };
+            timer.Start();
+        }
+
+        private static T Get<T>(Form form, string name) where T : Control
+        {
+            return (T)form.Controls[name];
+        }
+
+        private static RecordForm IssueRecord(int wrist)
+        {
+            RecordForm form = new RecordForm(null);
+            form.Show();
+            Get<UIComboBox>(form, "contactCmbBox").SelectedValue = 1;
+            Get<UIComboBox>(form, "originPlaceCmbBox").SelectedValue = Data.DataSet.OriginPlaces[0].OriginPlaceID;
+            Get<NumericEditBox>(form, "wristNumBox").Value = wrist;
+            Get<NumericEditBox>(form, "oilNumBox").Value = wrist / 5;
+            Get<NumericEditBox>(form, "sharpnessNumBox").Value = 0.5;
+            Get<Button>(form, "okBtn").PerformClick();
+            return form;
+        }
+
+        [Fact]
+        public void NewRecordIsSavedWithItsNumberAndComputedValues()
+        {
+            IssueRecord(500);
+            RecordForm form = IssueRecord(1000);
+
+            Assert.Equal(DialogResult.OK, form.DialogResult);
+            Data.FillAllData();
+            OlivePressDataSet.RecordsRow record = Data.DataSet.Records.FindByRecordID(2);
+            Assert.Equal(DateTime.Today, record.RecordDate);
+            Assert.Equal(1, record.ContactID);
+            Assert.Equal("Κάμπος", record.OriginPlacesRow.PlaceName);
+            Assert.Equal(new object[] { 1000, 200, 0.5, 0.35, 350, 17.5, 4.2 },
+                new object[] { record.Wrist, record.Oil, record.Sharpness, record.OilCoreFactor, record.OilCore, record.OilCorePrice, record.OilCoreFPA });
+        }
+
+        [Fact]
+        public void RecordIsCanceledFromTheReadOnlyFormAfterConfirmation()
+        {
+            IssueRecord(1000);
+            RecordForm form = new RecordForm(1);
+            form.Show();
+            Assert.True(Get<NumericEditBox>(form, "wristNumBox").ReadOnly);
+            Assert.False(Get<Button>(form, "okBtn").Visible);
+
+            Answer(DialogResult.No);
+            Get<Button>(form, "cancelRecordBtn").PerformClick();
+            Assert.False(Data.DataSet.Records.FindByRecordID(1).Canceled);
+            Answer(DialogResult.Yes);
+            Get<Button>(form, "cancelRecordBtn").PerformClick();
+
+            Data.FillAllData();
+            Assert.True(Data.DataSet.Records.FindByRecordID(1).Canceled);
+            Assert.Equal(13, Data.DataSet.Records.FindByRecordID(1).CanceledRecordID);
+        }
+
+
+        private static void Edit(DataGridView grid, string column, object value)
+        {
+            grid.CurrentCell = grid[column, grid.RowCount - 1];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = Convert.ToString(value);
+            grid.EndEdit();
+        }
+
+        [Fact]
+        public void OriginPlaceWithoutNameOrWithNegativeFactorIsRefused()
+        {
+            OriginPlacesForm form = new OriginPlacesForm();
+            form.Show();
+            DataGridView grid = (DataGridView)form.Controls["originPlacesGrid"].Controls[0];
+
+            Edit(grid, "Factor", 0.2);
+            Answer(DialogResult.OK);
+            Assert.False(form.ValidateChildren());
+            Assert.Equal(Globals.Application.AssemblyTitle, answered);
+            Edit(grid, "PlaceName", "Λόφος");
+            Edit(grid, "Factor", -1);
+            answered = null;
+            Answer(DialogResult.OK);
+            Assert.False(form.ValidateChildren());
+            Assert.NotNull(answered);
+            Assert.Single(Data.DataSet.OriginPlaces);
+
+            Edit(grid, "Factor", 0.2);
+            Assert.True(form.ValidateChildren());
+            Get<Button>(form, "okBtn").PerformClick();
+            Data.FillAllData();
+            Assert.Equal(0.2, Data.DataSet.OriginPlaces[1].Factor);
+        }
+    }
+}
