@@ -83,8 +83,8 @@ namespace OlivePress
         {
             try
             {
-                this.DialogResult = DialogResult.OK;
                 Data.SaveAllData();
+                this.DialogResult = DialogResult.OK;
                 this.Close();
             }
             catch (Exception ex)

@@ -11,6 +11,7 @@ namespace OlivePress
     public class PrintPreviewForm : Form
     {
         private PrintDocument document;
+        private PrintController printController;
         private PrintPreviewControl previewControl = new PrintPreviewControl();
         private ToolStripComboBox zoomCmbBox = new ToolStripComboBox();
         private ToolStripLabel pageLbl = new ToolStripLabel();
@@ -19,6 +20,8 @@ namespace OlivePress
         public PrintPreviewForm(PrintDocument document)
         {
             this.document = document;
+            // Mono's preview control leaves its own controller on the document; printing needs the first one.
+            this.printController = document.PrintController;
             this.Text = "Προεπισκόπηση εκτύπωσης";
             this.ShowInTaskbar = false;
 
@@ -73,7 +76,10 @@ namespace OlivePress
             try
             {
                 Cursor.Current = Cursors.WaitCursor;
+                PrintController previewController = this.document.PrintController;
+                this.document.PrintController = this.printController;
                 this.document.Print();
+                this.document.PrintController = previewController;
             }
             catch (Exception ex)
             {
@@ -116,6 +122,7 @@ namespace OlivePress
             this.document.BeginPrint -= new PrintEventHandler(this.document_BeginPrint);
             this.document.PrintPage -= new PrintPageEventHandler(this.document_PrintPage);
             this.document.EndPrint -= new PrintEventHandler(this.document_EndPrint);
+            this.document.PrintController = this.printController;
         }
     }
 }

@@ -258,7 +258,6 @@ namespace OlivePress
             // 
             // RecordForm
             // 
-            this.AcceptButton = this.okBtn;
             this.CancelButton = this.cancelBtn;
             this.ClientSize = new System.Drawing.Size(372, 381);
             this.Controls.Add(this.label1);

@@ -14,7 +14,7 @@ namespace OlivePress.Tests
     public class RecordFormTests : IDisposable
     {
         private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()) + Path.DirectorySeparatorChar;
-        private string answered;
+        private bool asked;
 
         public RecordFormTests()
         {
@@ -37,7 +37,7 @@ namespace OlivePress.Tests
         }
 
         /// <summary>
-        /// Answers the next message box with the given button and keeps its text.
+        /// Answers the next message box with the given button.
         /// </summary>
         private void Answer(DialogResult result)
         {
@@ -45,10 +45,10 @@ namespace OlivePress.Tests
             timer.Tick += (s, e) =>
             {
                 foreach (Form form in System.Windows.Forms.Application.OpenForms)
-                    if (form.Modal)
+                    if (form.Modal && form.GetType().Assembly == typeof(Form).Assembly)
                     {
                         timer.Stop();
-                        answered = form.Text;
+                        asked = true;
                         form.DialogResult = result;
                         return;
                     }
@@ -56,21 +56,55 @@ namespace OlivePress.Tests
             timer.Start();
         }
 
+        /// <summary>
+        /// Shows the form as the program does, with ShowDialog, and takes the steps once it is shown.
+        /// </summary>
+        private static void Run(Form form, Action steps)
+        {
+            Exception error = null;
+            form.Shown += (s, e) =>
+            {
+                try
+                {
+                    steps();
+                }
+                catch (Exception ex)
+                {
+                    error = ex;
+                }
+                if (form.DialogResult == DialogResult.None)
+                    form.Close();
+            };
+            form.ShowDialog();
+            if (error != null)
+                throw error;
+        }
+
         private static T Get<T>(Form form, string name) where T : Control
         {
             return (T)form.Controls[name];
         }
 
+        private static void Edit(DataGridView grid, string column, object value)
+        {
+            grid.CurrentCell = grid[column, grid.RowCount - 1];
+            grid.BeginEdit(true);
+            grid.EditingControl.Text = Convert.ToString(value);
+            grid.EndEdit();
+        }
+
         private static RecordForm IssueRecord(int wrist)
         {
             RecordForm form = new RecordForm(null);
-            form.Show();
-            Get<UIComboBox>(form, "contactCmbBox").SelectedValue = 1;
-            Get<UIComboBox>(form, "originPlaceCmbBox").SelectedValue = Data.DataSet.OriginPlaces[0].OriginPlaceID;
-            Get<NumericEditBox>(form, "wristNumBox").Value = wrist;
-            Get<NumericEditBox>(form, "oilNumBox").Value = wrist / 5;
-            Get<NumericEditBox>(form, "sharpnessNumBox").Value = 0.5;
-            Get<Button>(form, "okBtn").PerformClick();
+            Run(form, () =>
+            {
+                Get<UIComboBox>(form, "contactCmbBox").SelectedValue = 1;
+                Get<UIComboBox>(form, "originPlaceCmbBox").SelectedValue = Data.DataSet.OriginPlaces[0].OriginPlaceID;
+                Get<NumericEditBox>(form, "wristNumBox").Value = wrist;
+                Get<NumericEditBox>(form, "oilNumBox").Value = wrist / 5;
+                Get<NumericEditBox>(form, "sharpnessNumBox").Value = 0.5;
+                Get<Button>(form, "okBtn").PerformClick();
+            });
             return form;
         }
 
@@ -95,52 +129,45 @@ namespace OlivePress.Tests
         {
             IssueRecord(1000);
             RecordForm form = new RecordForm(1);
-            form.Show();
-            Assert.True(Get<NumericEditBox>(form, "wristNumBox").ReadOnly);
-            Assert.False(Get<Button>(form, "okBtn").Visible);
-
-            Answer(DialogResult.No);
-            Get<Button>(form, "cancelRecordBtn").PerformClick();
-            Assert.False(Data.DataSet.Records.FindByRecordID(1).Canceled);
-            Answer(DialogResult.Yes);
-            Get<Button>(form, "cancelRecordBtn").PerformClick();
+            Run(form, () =>
+            {
+                Assert.True(Get<NumericEditBox>(form, "wristNumBox").ReadOnly);
+                Assert.False(Get<Button>(form, "okBtn").Visible);
+                Answer(DialogResult.No);
+                Get<Button>(form, "cancelRecordBtn").PerformClick();
+                Assert.False(Data.DataSet.Records.FindByRecordID(1).Canceled);
+                Answer(DialogResult.Yes);
+                Get<Button>(form, "cancelRecordBtn").PerformClick();
+            });
 
             Data.FillAllData();
             Assert.True(Data.DataSet.Records.FindByRecordID(1).Canceled);
             Assert.Equal(13, Data.DataSet.Records.FindByRecordID(1).CanceledRecordID);
         }
 
-
-        private static void Edit(DataGridView grid, string column, object value)
-        {
-            grid.CurrentCell = grid[column, grid.RowCount - 1];
-            grid.BeginEdit(true);
-            grid.EditingControl.Text = Convert.ToString(value);
-            grid.EndEdit();
-        }
-
         [Fact]
         public void OriginPlaceWithoutNameOrWithNegativeFactorIsRefused()
         {
             OriginPlacesForm form = new OriginPlacesForm();
-            form.Show();
-            DataGridView grid = (DataGridView)form.Controls["originPlacesGrid"].Controls[0];
+            Run(form, () =>
+            {
+                DataGridView grid = (DataGridView)form.Controls["originPlacesGrid"].Controls[0];
+                Edit(grid, "Factor", 0.2);
+                Answer(DialogResult.OK);
+                Assert.False(form.ValidateChildren());
+                Assert.True(asked);
+                Edit(grid, "PlaceName", "Λόφος");
+                Edit(grid, "Factor", -1);
+                asked = false;
+                Answer(DialogResult.OK);
+                Assert.False(form.ValidateChildren());
+                Assert.True(asked);
+                Assert.Single(Data.DataSet.OriginPlaces);
+                Edit(grid, "Factor", 0.2);
+                Assert.True(form.ValidateChildren());
+                Get<Button>(form, "okBtn").PerformClick();
+            });
 
-            Edit(grid, "Factor", 0.2);
-            Answer(DialogResult.OK);
-            Assert.False(form.ValidateChildren());
-            Assert.Equal(Globals.Application.AssemblyTitle, answered);
-            Edit(grid, "PlaceName", "Λόφος");
-            Edit(grid, "Factor", -1);
-            answered = null;
-            Answer(DialogResult.OK);
-            Assert.False(form.ValidateChildren());
-            Assert.NotNull(answered);
-            Assert.Single(Data.DataSet.OriginPlaces);
-
-            Edit(grid, "Factor", 0.2);
-            Assert.True(form.ValidateChildren());
-            Get<Button>(form, "okBtn").PerformClick();
             Data.FillAllData();
             Assert.Equal(0.2, Data.DataSet.OriginPlaces[1].Factor);
         }

@@ -144,7 +144,7 @@ namespace Janus.Windows.ExplorerBar
 
         internal void AddItem(ExplorerBarItem i)
         {
-            i.Link.LinkClicked += (s, e) => ItemClick?.Invoke(this, new ItemEventArgs(i));
+            i.Link.Click += (s, e) => ItemClick?.Invoke(this, new ItemEventArgs(i));
             tip.SetToolTip(i.Link, i.ToolTipText);
             Controls.Add(i.Link);
             PerformLayout();

@@ -57,8 +57,10 @@ namespace Janus.Windows.GridEX
             Controls.Add(g);
             g.CellValueNeeded += (s, e) => e.Value = Value(RowAt(e.RowIndex), Col(e.ColumnIndex));
             g.CellValuePushed += Pushed;
+            g.VisibleChanged += (s, e) => First();
+            g.SizeChanged += (s, e) => First();
             g.CellBeginEdit += (s, e) => e.Cancel = !CanEdit(RowAt(e.RowIndex), Col(e.ColumnIndex));
-            g.RowLeave += (s, e) => BeginInvoke(new Action(CheckCommit));
+            g.RowLeave += (s, e) => Later(CheckCommit);
             g.Validating += (s, e) => e.Cancel = !Commit();
             g.DataError += (s, e) => e.ThrowException = false;
             g.SelectionChanged += (s, e) =>
@@ -284,8 +286,7 @@ namespace Janus.Windows.GridEX
         public void SetDataBinding(object dataSource, string dataMember)
         {
             source = dataSource;
-            member = dataMember ?? "";
-            Bind();
+            DataMember = dataMember;
         }
 
         public void Refetch() => Rebuild();
@@ -437,7 +438,7 @@ namespace Janus.Windows.GridEX
                 };
             }
             if (pending)
-                BeginInvoke(new Action(Ensure));
+                Later(Ensure);
         }
 
         #endregion
@@ -538,8 +539,13 @@ namespace Janus.Windows.GridEX
             if (pending || init)
                 return;
             pending = true;
+            Later(Ensure);
+        }
+
+        private void Later(Action action)
+        {
             if (IsHandleCreated)
-                BeginInvoke(new Action(Ensure));
+                BeginInvoke(action);
         }
 
         private void Ensure()
@@ -559,12 +565,20 @@ namespace Janus.Windows.GridEX
         {
             DataGridViewColumn col = g.Columns.Cast<DataGridViewColumn>().FirstOrDefault(c => c.Visible);
             int k = i + Off;
-            if (col == null || k < 0 || k >= g.RowCount)
+            // Mono's DataGridView fails to scroll to a row while it is hidden or too low to show one.
+            if (col == null || k < 0 || k >= g.RowCount || !g.Visible || g.ClientSize.Height < g.ColumnHeadersHeight + 2 * g.RowTemplate.Height)
                 return;
             if (g.CurrentCell?.RowIndex != k)
                 g.CurrentCell = g[col.Index, k];
             g.ClearSelection();
             g.Rows[k].Selected = true;
+        }
+
+        // Starts on the first data row rather than on the filter row.
+        private void First()
+        {
+            if ((g.CurrentCell == null || Off == 1 && g.CurrentCell.RowIndex == 0) && !g.ContainsFocus)
+                Current(0);
         }
 
         private void Rebuild()
@@ -609,8 +623,8 @@ namespace Janus.Windows.GridEX
             int n = rows.FindIndex(r => id != null && id.Equals(r.id));
             if (n >= 0)
                 Current(n);
-            else if ((g.CurrentCell == null || Off == 1 && g.CurrentCell.RowIndex == 0) && !g.ContainsFocus)
-                Current(0);
+            else
+                First();
             g.Invalidate();
         }
 

@@ -79,11 +79,13 @@ namespace Janus.Windows.Ribbon
         {
             foreach (ToolStripItem i in Items)
             {
-                i.Text = text;
+                i.Text = TextOf(i);
                 i.Enabled = enabled;
                 i.Visible = visible;
             }
         }
+
+        protected virtual string TextOf(ToolStripItem item) => text;
 
         protected virtual void SyncImage() { }
     }
@@ -150,6 +152,13 @@ namespace Janus.Windows.Ribbon
             }
         }
 
+        // A large button shows its text on two lines.
+        protected override string TextOf(ToolStripItem item)
+        {
+            int space = Text.IndexOf(' ');
+            return item is ToolStripButton && space > 0 ? Text.Substring(0, space) + "\n" + Text.Substring(space + 1) : Text;
+        }
+
         protected override void SyncImage()
         {
             foreach (ToolStripItem i in Items)
@@ -191,7 +200,7 @@ namespace Janus.Windows.Ribbon
     {
         internal readonly Panel Box = new Panel();
         internal readonly ToolStrip Strip = new ToolStrip { GripStyle = ToolStripGripStyle.Hidden, Dock = DockStyle.None, AutoSize = false,
-            LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow,
+            LayoutStyle = ToolStripLayoutStyle.HorizontalStackWithOverflow, CanOverflow = false,
             RenderMode = ToolStripRenderMode.System, BackColor = Color.FromArgb(223, 234, 247), ShowItemToolTips = false };
         private readonly Label label = new Label { TextAlign = ContentAlignment.MiddleCenter, ForeColor = Color.FromArgb(21, 66, 139) };
         internal RibbonTab Tab;
@@ -235,10 +244,14 @@ namespace Janus.Windows.Ribbon
 
         internal int Arrange(int x, int height)
         {
-            int w = Math.Max(Strip.GetPreferredSize(Size.Empty).Width, TextRenderer.MeasureText(label.Text, label.Font).Width) + 8;
+            int w = Strip.Items.Cast<ToolStripItem>().Where(i => ((CommandBase)i.Tag).Visible)
+                .Sum(i => i.GetPreferredSize(Size.Empty).Width + i.Margin.Horizontal) + Strip.Padding.Horizontal;
+            // Room for the overflow button that the strip keeps even when it is not shown.
+            w = Math.Max(w + 20, TextRenderer.MeasureText(label.Text, label.Font).Width) + 12;
             Box.SetBounds(x, 0, w, height);
             Strip.SetBounds(2, 2, w - 4, height - 22);
             label.SetBounds(0, height - 20, w, 18);
+            Strip.PerformLayout();
             return w;
         }
     }
@@ -289,7 +302,7 @@ namespace Janus.Windows.Ribbon
 
     public class ControlBoxMenu
     {
-        public ControlBoxMenu(Ribbon ribbon, ToolStripDropDownItem menu)
+        internal ControlBoxMenu(Ribbon ribbon, ToolStripDropDownItem menu)
         {
             ToolStripSeparator left = new ToolStripSeparator(), right = new ToolStripSeparator();
             menu.DropDownItems.AddRange(new ToolStripItem[] { left, right });
