@@ -1,0 +1,109 @@
+using System;
+using System.Reflection;
+using Janus.Windows.GridEX;
+using Janus.Windows.Ribbon;
+using Janus.Windows.UI.Dock;
+using Xunit;
+
+namespace OlivePress.Tests
+{
+    /// <summary>
+    /// The main window as the program starts it, on a database with two contacts and two records of the first.
+    /// </summary>
+    public class MainFormTests : FormTests
+    {
+        private readonly MainForm form;
+
+        public MainFormTests()
+        {
+            AddContact(1, "Παπαδόπουλος Γιώργος", "ΑΒ123456", "111111111");
+            AddContact(2, "Νικολάου Μαρία", "ΓΔ654321", "222222222");
+            Data.SaveAllData();
+            foreach (int wrist in new[] { 1000, 2000 })
+            {
+                OlivePressDataSet.RecordsRow record = Data.DataSet.Records.NewRecordsRow();
+                record.ContactID = 1;
+                record.RecordDate = DateTime.Today;
+                record.Wrist = wrist;
+                Data.DataSet.Records.AddRecordsRow(record);
+                Data.SaveAllData();
+            }
+            form = new MainForm();
+            form.Show();
+            // No window manager maximizes it under Xvfb.
+            form.WindowState = System.Windows.Forms.FormWindowState.Normal;
+            form.Bounds = new System.Drawing.Rectangle(0, 0, 1024, 768);
+        }
+
+        public override void Dispose()
+        {
+            form.Dispose();
+            base.Dispose();
+        }
+
+        private T Field<T>(string name)
+        {
+            return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);
+        }
+
+        private void Open(string navigatorPanel)
+        {
+            Field<UIPanelGroup>("navigationPanel").SelectedPanel = Field<UIPanel>(navigatorPanel);
+        }
+
+        private static void Select(GridEX grid, string idColumn, int id)
+        {
+            for (int i = 0; i < grid.RowCount; i++)
+                if (grid.GetRow(i).RowType == RowType.Record && (int)grid.GetRow(i).Cells[idColumn].Value == id)
+                    grid.Row = i;
+        }
+
+        [Fact]
+        public void OnlyTheLastRecordAndAContactWithoutRecordsCanBeDeleted()
+        {
+            Open("recordsNavigationPanel");
+            GridEX records = Field<GridEX>("recordsGrid");
+            records.ExpandGroups();
+            int last = (int)Data.DataSet.Records.Compute("MAX(RecordID)", "");
+            Select(records, "RecordID", last - 1);
+            Assert.False(Field<ButtonCommand>("deleteRecordCommand").Enabled);
+            Select(records, "RecordID", last);
+            Assert.True(Field<ButtonCommand>("deleteRecordCommand").Enabled);
+            Assert.True(Field<ButtonCommand>("deleteRecordCtxCommand").Enabled);
+
+            Open("contactsNavigationPanel");
+            GridEX contacts = Field<GridEX>("contactsGrid");
+            Select(contacts, "ContactID", 1);
+            Assert.True(Field<ButtonCommand>("editContactCommand").Enabled);
+            Assert.False(Field<ButtonCommand>("deleteContactCommand").Enabled);
+            Select(contacts, "ContactID", 2);
+            Assert.True(Field<ButtonCommand>("deleteContactCommand").Enabled);
+        }
+
+        [Fact]
+        public void TheNavigatorOpensItsPanelAndClosesTheOthers()
+        {
+            Open("expensesNavigationPanel");
+            Assert.False(Field<UIPanelGroup>("expensesPanel").Closed);
+            Assert.False(Field<UIPanel>("expensesDataPanel").Closed);
+            Assert.True(Field<UIPanel>("introPanel").Closed);
+            Assert.True(Field<UIPanelGroup>("contactsPanel").Closed);
+            Assert.True(Field<UIPanelGroup>("recordsPanel").Closed);
+            Assert.True(Field<RibbonGroup>("expensesRibbonGroup").Visible);
+            Assert.False(Field<RibbonGroup>("recordsRibbonGroup").Visible);
+        }
+
+        [Fact]
+        public void RibbonCommandsAreDispatchedByTheirKey()
+        {
+            Open("contactsNavigationPanel");
+            ButtonCommand advancedFilter = Field<ButtonCommand>("advancedFilterCommand");
+            typeof(MainForm).GetMethod("ribbon_CommandClick", BindingFlags.Instance | BindingFlags.NonPublic)
+                .Invoke(form, new object[] { Field<Ribbon>("ribbon"), new CommandEventArgs(advancedFilter) });
+
+            Assert.False(Field<UIPanel>("contactsFilterPanel").Closed);
+            Assert.True(advancedFilter.Checked);
+            Assert.Equal(FilterMode.None, Field<GridEX>("contactsGrid").FilterMode);
+        }
+    }
+}
