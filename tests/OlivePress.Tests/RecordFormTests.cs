@@ -1,6 +1,4 @@
 using System;
-using System.Diagnostics;
-using System.IO;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX.EditControls;
@@ -8,32 +6,15 @@ using Xunit;
 
 namespace OlivePress.Tests
 {
-    /// <summary>
-    /// Drives RecordForm and OriginPlacesForm as a user would, on a new database for each test.
-    /// </summary>
-    public class RecordFormTests : IDisposable
+    public class RecordFormTests : FormTests
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()) + Path.DirectorySeparatorChar;
         private bool asked;
 
         public RecordFormTests()
         {
-            Directory.CreateDirectory(folder);
-            Process.Start(new ProcessStartInfo("sqlite3", "\"" + folder + Properties.Resources.DatabaseFileName + "\" \".read '" +
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OlivePress.sql") + "'\"") { UseShellExecute = false }).WaitForExit();
-            Data.DatabaseFilePath = folder;
-            Data.FillAllData();
-            OlivePressDataSet.ContactsRow contact = Data.DataSet.Contacts.NewContactsRow();
-            contact.ContactID = 1;
-            contact.FullName = "Παπαδόπουλος Γιώργος";
-            Data.DataSet.Contacts.AddContactsRow(contact);
+            AddContact(1, "Παπαδόπουλος Γιώργος", null, null);
             Data.DataSet.OriginPlaces.Rows.Add(null, "Κάμπος", 0.35);
             Data.SaveAllData();
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(folder, true);
         }
 
         /// <summary>
@@ -80,11 +61,6 @@ namespace OlivePress.Tests
                 throw error;
         }
 
-        private static T Get<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls[name];
-        }
-
         private static void Edit(DataGridView grid, string column, object value)
         {
             grid.CurrentCell = grid[column, grid.RowCount - 1];
@@ -98,12 +74,12 @@ namespace OlivePress.Tests
             RecordForm form = new RecordForm(null);
             Run(form, () =>
             {
-                Get<UIComboBox>(form, "contactCmbBox").SelectedValue = 1;
-                Get<UIComboBox>(form, "originPlaceCmbBox").SelectedValue = Data.DataSet.OriginPlaces[0].OriginPlaceID;
-                Get<NumericEditBox>(form, "wristNumBox").Value = wrist;
-                Get<NumericEditBox>(form, "oilNumBox").Value = wrist / 5;
-                Get<NumericEditBox>(form, "sharpnessNumBox").Value = 0.5;
-                Get<Button>(form, "okBtn").PerformClick();
+                Find<UIComboBox>(form, "contactCmbBox").SelectedValue = 1;
+                Find<UIComboBox>(form, "originPlaceCmbBox").SelectedValue = Data.DataSet.OriginPlaces[0].OriginPlaceID;
+                Find<NumericEditBox>(form, "wristNumBox").Value = wrist;
+                Find<NumericEditBox>(form, "oilNumBox").Value = wrist / 5;
+                Find<NumericEditBox>(form, "sharpnessNumBox").Value = 0.5;
+                Find<Button>(form, "okBtn").PerformClick();
             });
             return form;
         }
@@ -131,13 +107,13 @@ namespace OlivePress.Tests
             RecordForm form = new RecordForm(1);
             Run(form, () =>
             {
-                Assert.True(Get<NumericEditBox>(form, "wristNumBox").ReadOnly);
-                Assert.False(Get<Button>(form, "okBtn").Visible);
+                Assert.True(Find<NumericEditBox>(form, "wristNumBox").ReadOnly);
+                Assert.False(Find<Button>(form, "okBtn").Visible);
                 Answer(DialogResult.No);
-                Get<Button>(form, "cancelRecordBtn").PerformClick();
+                Find<Button>(form, "cancelRecordBtn").PerformClick();
                 Assert.False(Data.DataSet.Records.FindByRecordID(1).Canceled);
                 Answer(DialogResult.Yes);
-                Get<Button>(form, "cancelRecordBtn").PerformClick();
+                Find<Button>(form, "cancelRecordBtn").PerformClick();
             });
 
             Data.FillAllData();
@@ -165,7 +141,7 @@ namespace OlivePress.Tests
                 Assert.Single(Data.DataSet.OriginPlaces);
                 Edit(grid, "Factor", 0.2);
                 Assert.True(form.ValidateChildren());
-                Get<Button>(form, "okBtn").PerformClick();
+                Find<Button>(form, "okBtn").PerformClick();
             });
 
             Data.FillAllData();
