@@ -9,34 +9,8 @@ namespace OlivePress.Tests
     /// <summary>
     /// Each test gets a new database, made from the shipped schema in a temporary folder, and loads it.
     /// </summary>
-    public class DataTests : IDisposable
+    public class DataTests : FormTests
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()) + Path.DirectorySeparatorChar;
-
-        public DataTests()
-        {
-            Directory.CreateDirectory(folder);
-            Process.Start(new ProcessStartInfo("sqlite3", "\"" + folder + Properties.Resources.DatabaseFileName + "\" \".read '" +
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OlivePress.sql") + "'\"") { UseShellExecute = false }).WaitForExit();
-            Data.DatabaseFilePath = folder;
-            Data.FillAllData();
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(folder, true);
-        }
-
-        private static void AddContact(int id, string name, string afm, string identityNumber)
-        {
-            OlivePressDataSet.ContactsRow contact = Data.DataSet.Contacts.NewContactsRow();
-            contact.ContactID = id;
-            contact.FullName = name;
-            contact.AFM = afm;
-            contact.IdentityNumber = identityNumber;
-            Data.DataSet.Contacts.AddContactsRow(contact);
-        }
-
         private static OlivePressDataSet.RecordsRow AddRecord(int contactID, DateTime date, int wrist = 1000)
         {
             OlivePressDataSet.RecordsRow record = Data.DataSet.Records.NewRecordsRow();
@@ -65,8 +39,8 @@ namespace OlivePress.Tests
         /// </summary>
         private static void AddSeason()
         {
-            AddContact(1, "Παπαδόπουλος Γιώργος", "111111111", "ΑΒ123456");
-            AddContact(2, "Νικολάου Μαρία", "222222222", "ΓΔ654321");
+            AddContact(1, "Παπαδόπουλος Γιώργος", "ΑΒ123456", "111111111");
+            AddContact(2, "Νικολάου Μαρία", "ΓΔ654321", "222222222");
             AddRecord(1, new DateTime(2020, 8, 31));
             AddRecord(1, new DateTime(2020, 9, 1));
             AddRecord(1, new DateTime(2021, 3, 5, 10, 0, 0));
@@ -83,7 +57,7 @@ namespace OlivePress.Tests
             Assert.Equal(0.8, Data.DataSet.Settings[0].SpecialVirginOilMaxSharpness);
             Assert.Equal(2.0, Data.DataSet.Settings[0].VirginOilMaxSharpness);
             Assert.True(Data.DataSet.Settings[0].IsCompanyLogoImageNull());
-            AddContact(1, "Παπαδόπουλος Γιώργος", "111111111", "ΑΒ123456");
+            AddContact(1, "Παπαδόπουλος Γιώργος", "ΑΒ123456", "111111111");
             Data.DataSet.OriginPlaces.Rows.Add(null, "Κάμπος", 0.08);
             OlivePressDataSet.RecordsRow record = AddRecord(1, new DateTime(2021, 3, 5), 1234);
             record.OriginPlaceID = Data.DataSet.OriginPlaces[0].OriginPlaceID;
@@ -109,7 +83,7 @@ namespace OlivePress.Tests
         [Fact]
         public void NewRecordsAreNumberedAfterTheLastOne()
         {
-            AddContact(1, "Παπαδόπουλος Γιώργος", "111111111", "ΑΒ123456");
+            AddContact(1, "Παπαδόπουλος Γιώργος", "ΑΒ123456", "111111111");
             AddRecord(1, new DateTime(2021, 3, 5));
             Data.SaveAllData();
             AddRecord(1, new DateTime(2021, 3, 6));

@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.Diagnostics;
 using System.IO;
 using System.Linq;
@@ -11,20 +12,37 @@ namespace OlivePress.Tests
     /// </summary>
     public abstract class FormTests : IDisposable
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()) + Path.DirectorySeparatorChar;
+        private readonly List<string> folders = new List<string>();
 
         protected FormTests()
         {
-            Directory.CreateDirectory(folder);
-            Process.Start(new ProcessStartInfo("sqlite3", "\"" + folder + Properties.Resources.DatabaseFileName + "\" \".read '" +
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OlivePress.sql") + "'\"") { UseShellExecute = false }).WaitForExit();
-            Data.DatabaseFilePath = folder;
+            Data.DatabaseFilePath = NewFolder(true);
             Data.FillAllData();
         }
 
-        public virtual void Dispose()
+        public void Dispose()
         {
-            Directory.Delete(folder, true);
+            // Forms left open are disposed here: under Mono, a form left to the finalizer can
+            // hang the end of the test run.
+            foreach (Form open in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray())
+                open.Dispose();
+            folders.ForEach(f => Directory.Delete(f, true));
+        }
+
+        /// <summary>
+        /// A new temporary folder, with a database made from the shipped schema when asked.
+        /// </summary>
+        protected string NewFolder(bool withDatabase)
+        {
+            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()) + Path.DirectorySeparatorChar;
+            Directory.CreateDirectory(folder);
+            folders.Add(folder);
+            if (withDatabase)
+            {
+                Process.Start(new ProcessStartInfo("sqlite3", "\"" + folder + Properties.Resources.DatabaseFileName + "\" \".read '" +
+                    Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OlivePress.sql") + "'\"") { UseShellExecute = false }).WaitForExit();
+            }
+            return folder;
         }
 
         protected static void AddContact(int id, string name, string identityNumber, string afm)

@@ -35,12 +35,6 @@ namespace OlivePress.Tests
             form.Bounds = new System.Drawing.Rectangle(0, 0, 1024, 768);
         }
 
-        public override void Dispose()
-        {
-            form.Dispose();
-            base.Dispose();
-        }
-
         private T Field<T>(string name)
         {
             return (T)typeof(MainForm).GetField(name, BindingFlags.Instance | BindingFlags.NonPublic).GetValue(form);

@@ -57,6 +57,7 @@ namespace OlivePress.Tests
                     form.Close();
             };
             form.ShowDialog();
+            form.Dispose();
             if (error != null)
                 throw error;
         }

@@ -12,33 +12,8 @@ namespace OlivePress.Tests
     /// The settings and change-database forms, shown and used as a user would, on databases made
     /// from the shipped schema in temporary folders.
     /// </summary>
-    public class SettingsTests : IDisposable
+    public class SettingsTests : FormTests
     {
-        private readonly List<string> folders = new List<string>();
-
-        public void Dispose()
-        {
-            folders.ForEach(f => Directory.Delete(f, true));
-        }
-
-        private string NewFolder(bool withDatabase)
-        {
-            string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()) + Path.DirectorySeparatorChar;
-            Directory.CreateDirectory(folder);
-            folders.Add(folder);
-            if (withDatabase)
-            {
-                Process.Start(new ProcessStartInfo("sqlite3", "\"" + folder + Properties.Resources.DatabaseFileName + "\" \".read '" +
-                    Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OlivePress.sql") + "'\"") { UseShellExecute = false }).WaitForExit();
-            }
-            return folder;
-        }
-
-        private static T Find<T>(Form form, string name) where T : Control
-        {
-            return (T)form.Controls.Find(name, true).Single();
-        }
-
         /// <summary>
         /// Focuses the control before changing it, as a user would, so leaving it validates the
         /// previous one and its binding writes the value.
