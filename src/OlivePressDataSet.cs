@@ -151,7 +151,7 @@ namespace OlivePress
 
         public class ExpensesDataTable : Table<ExpensesRow>
         {
-            public ExpensesDataTable() : base("Expenses", "ExpenseID:Int32 ExpenseDate:DateTime ContactID:Int32 DocumentNo:String Description:String Amount:Double FPA:Double")
+            public ExpensesDataTable() : base("Expenses", "ExpenseID:Int32 ExpenseDate:DateTime ContactID:Int32 DocumentNo:String Amount:Double FPA:Double")
             {
                 SetDefaults(0.0, "Amount", "FPA");
             }
@@ -170,7 +170,6 @@ namespace OlivePress
             public DateTime ExpenseDate { get => Get<DateTime>("ExpenseDate"); set => Set("ExpenseDate", value); }
             public int ContactID { get => Get<int>("ContactID"); set => Set("ContactID", value); }
             public string DocumentNo { get => Text("DocumentNo"); set => Set("DocumentNo", value); }
-            public string Description { get => Text("Description"); set => Set("Description", value); }
             public double Amount { get => Get<double>("Amount"); set => Set("Amount", value); }
             public double FPA { get => Get<double>("FPA"); set => Set("FPA", value); }
             public bool IsContactIDNull() => IsNull("ContactID");

@@ -136,7 +136,7 @@ namespace OlivePress.OlivePressDataSetTableAdapters
 
     public class ExpensesTableAdapter : TableAdapter
     {
-        public ExpensesTableAdapter() : base("Expenses", "ExpenseID ExpenseDate ContactID DocumentNo Description Amount FPA") { }
+        public ExpensesTableAdapter() : base("Expenses", "ExpenseID ExpenseDate ContactID DocumentNo Amount FPA") { }
 
         public int FillExpensesByDate(DataTable dataTable, DateTime date)
         {

@@ -39,7 +39,6 @@ CREATE TABLE Expenses (
     ExpenseDate DATETIME NOT NULL,
     ContactID INTEGER REFERENCES Contacts (ContactID),
     DocumentNo TEXT,
-    Description TEXT,
     Amount DOUBLE NOT NULL DEFAULT 0,
     FPA DOUBLE NOT NULL DEFAULT 0
 );

@@ -1099,7 +1099,7 @@ namespace OlivePress.Reporting
             report.Sections["YearGroupFooter"].Visible = showYearlyGroup;
 
             report.Sections["MonthGroupHeader"].Visible = showMonthlyGroup;
-            report.Sections["MonthGroupHeader"].Visible = showMonthlyGroup;
+            report.Sections["MonthGroupFooter"].Visible = showMonthlyGroup;
 
             report.Sections["DayGroupHeader"].Visible = showDayilyGroup;
             report.Sections["DayGroupFooter"].Visible = showDayilyGroup;
@@ -1255,7 +1255,7 @@ namespace OlivePress.Reporting
             report.Sections["YearGroupFooter"].Visible = showYearlyGroup;
 
             report.Sections["MonthGroupHeader"].Visible = showMonthlyGroup;
-            report.Sections["MonthGroupHeader"].Visible = showMonthlyGroup;
+            report.Sections["MonthGroupFooter"].Visible = showMonthlyGroup;
 
             report.Sections["DayGroupHeader"].Visible = showDayilyGroup;
             report.Sections["DayGroupFooter"].Visible = showDayilyGroup;
