@@ -39,14 +39,14 @@ namespace OlivePress
 
             try
             {
-                // Runs before the Rtf binding so that this binding and the designer's Image
-                // binding edit the shared data set that Data.SaveAllData writes, not the form's
-                // own empty one.
                 // Mono's binding cannot show an empty image column: an empty bitmap stands in for
                 // it and is written back as empty.
                 Binding imageBinding = photoPictureBox.DataBindings["Image"];
                 imageBinding.NullValue = new Bitmap(1, 1);
                 imageBinding.Parse += (s, e) => { if (e.Value == imageBinding.NullValue) e.Value = DBNull.Value; };
+                // Runs before the Rtf binding so that this binding and the designer's Image
+                // binding edit the shared data set that Data.SaveAllData writes, not the form's
+                // own empty one.
                 settingsBindingSource.DataSource = Data.DataSet;
 
                 reportDataTxtBox.DataBindings.Add("Rtf", settingsBindingSource, "CompanyLogoText");

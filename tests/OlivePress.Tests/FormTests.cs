@@ -13,6 +13,8 @@ namespace OlivePress.Tests
     public abstract class FormTests : IDisposable
     {
         private readonly List<string> folders = new List<string>();
+        // The machine's own choice of database folder, put back after the test.
+        private readonly string savedFolder = Data.DatabaseFilePath;
 
         protected FormTests()
         {
@@ -27,6 +29,8 @@ namespace OlivePress.Tests
             foreach (Form open in System.Windows.Forms.Application.OpenForms.Cast<Form>().ToArray())
                 open.Dispose();
             folders.ForEach(f => Directory.Delete(f, true));
+            if (savedFolder != "")
+                Data.DatabaseFilePath = savedFolder;
         }
 
         /// <summary>

@@ -1,6 +1,5 @@
 using System;
 using System.Data;
-using System.Diagnostics;
 using System.IO;
 using System.Linq;
 using System.Reflection;
@@ -15,23 +14,19 @@ namespace OlivePress.Tests
     /// Each report is exported to PDF as the program does it, on a new database made from the shipped
     /// schema; the save dialog is answered with its own suggested name in a temporary folder.
     /// </summary>
-    public class ReportsTests : IDisposable
+    public class ReportsTests : FormTests
     {
-        private readonly string folder = Path.Combine(Path.GetTempPath(), Guid.NewGuid().ToString()) + Path.DirectorySeparatorChar;
+        private readonly string folder;
 
         public ReportsTests()
         {
-            Directory.CreateDirectory(folder);
+            folder = NewFolder(false);
             // The runner's base directory has no closing separator, so the program looks for its report file beside that folder.
             string draft = AppDomain.CurrentDomain.BaseDirectory + "OlivePressReportsDraft.xml";
             if (!File.Exists(draft))
             {
                 File.Copy(Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OlivePressReportsDraft.xml"), draft);
             }
-            Process.Start(new ProcessStartInfo("sqlite3", "\"" + folder + Properties.Resources.DatabaseFileName + "\" \".read '" +
-                Path.Combine(AppDomain.CurrentDomain.BaseDirectory, "OlivePress.sql") + "'\"") { UseShellExecute = false }).WaitForExit();
-            Data.DatabaseFilePath = folder;
-            Data.FillAllData();
             AddContact(1, "Παπαδόπουλος Γιώργος", "Μεσσήνη");
             AddContact(2, "Αντωνίου Μαρία", "Κορώνη");
             AddRecord(1, new DateTime(2024, 10, 10), 0.5, 70);
@@ -43,11 +38,6 @@ namespace OlivePress.Tests
             AddExpense(2, new DateTime(2024, 12, 3), 40);
             Data.SaveAllData();
             Data.CancelRecord(5);
-        }
-
-        public void Dispose()
-        {
-            Directory.Delete(folder, true);
         }
 
         private static C1Report Report
