@@ -47,7 +47,9 @@ namespace OlivePress
                 originPlaceCmbBox.SelectedValue = record["OriginPlaceID"];
                 wristNumBox.Value = record.Wrist;
                 oilNumBox.Value = record.Oil;
-                sharpnessNumBox.Value = record.Sharpness;
+                // An empty acidity stays empty, and so does its quality grade.
+                if (!record.IsSharpnessNull())
+                    sharpnessNumBox.Value = record.Sharpness;
                 oilCoreFactorNumBox.Value = record.OilCoreFactor;
                 oilCoreNumBox.Value = record.OilCore;
                 oilCorePriceNumBox.Value = record.OilCorePrice;
@@ -121,7 +123,8 @@ namespace OlivePress
                     row.OriginPlaceID = (int)originPlaceCmbBox.SelectedValue;
                 row.Wrist = Convert.ToInt32(wristNumBox.Value);
                 row.Oil = Convert.ToInt32(oilNumBox.Value);
-                row.Sharpness = Number(sharpnessNumBox);
+                if (sharpnessNumBox.Text != "")
+                    row.Sharpness = Number(sharpnessNumBox);
                 row.OilCoreFactor = Number(oilCoreFactorNumBox);
                 row.OilCore = Convert.ToInt32(oilCoreNumBox.Value);
                 row.OilCorePrice = Number(oilCorePriceNumBox);
