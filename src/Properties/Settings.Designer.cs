@@ -2,7 +2,10 @@
 // the user's configuration file.
 namespace OlivePress.Properties
 {
+    using System.Collections.Generic;
+    using System.ComponentModel;
     using System.Configuration;
+    using System.Linq;
     using System.Drawing;
     using System.Drawing.Printing;
 
@@ -55,69 +58,85 @@ namespace OlivePress.Properties
             set { this["RecordDocumentType"] = value; }
         }
 
+        /// <summary>
+        /// The reports' page settings kept as text, a line per report:
+        /// "report|printer|landscape|left|right|top|bottom", since Mono cannot serialize PageSettings.
+        /// </summary>
         [UserScopedSetting]
-        [SettingsSerializeAs(SettingsSerializeAs.Binary)]
+        [DefaultSettingValue("")]
+        public string PageSettingsData
+        {
+            get { return (string)this["PageSettingsData"]; }
+            set { this["PageSettingsData"] = value; }
+        }
+
+        private readonly Dictionary<string, PageSettings> pages = new Dictionary<string, PageSettings>();
+
+        private PageSettings Page(string report)
+        {
+            if (pages.Count == 0)
+            {
+                foreach (string[] v in PageSettingsData.Split('\n').Select(l => l.Split('|')).Where(v => v.Length == 7))
+                {
+                    PageSettings saved = new PageSettings();
+                    saved.PrinterSettings.PrinterName = v[1];
+                    saved.Landscape = bool.Parse(v[2]);
+                    saved.Margins = new Margins(int.Parse(v[3]), int.Parse(v[4]), int.Parse(v[5]), int.Parse(v[6]));
+                    pages[v[0]] = saved;
+                }
+            }
+            PageSettings page;
+            if (!pages.TryGetValue(report, out page))
+                pages[report] = page = new PageSettings();
+            return page;
+        }
+
+        protected override void OnSettingsSaving(object sender, CancelEventArgs e)
+        {
+            if (pages.Count > 0)
+                PageSettingsData = string.Join("\n", pages.Select(p => string.Join("|", p.Key, p.Value.PrinterSettings.PrinterName,
+                    p.Value.Landscape, p.Value.Margins.Left, p.Value.Margins.Right, p.Value.Margins.Top, p.Value.Margins.Bottom)));
+            base.OnSettingsSaving(sender, e);
+        }
+
         public PageSettings ContactReportPageSettings
         {
-            get { return (PageSettings)(this["ContactReportPageSettings"] ?? (this["ContactReportPageSettings"] = new PageSettings())); }
-            set { this["ContactReportPageSettings"] = value; }
+            get { return Page("ContactReport"); }
         }
 
-        [UserScopedSetting]
-        [SettingsSerializeAs(SettingsSerializeAs.Binary)]
         public PageSettings ContactsRecordStatusReportPageSettings
         {
-            get { return (PageSettings)(this["ContactsRecordStatusReportPageSettings"] ?? (this["ContactsRecordStatusReportPageSettings"] = new PageSettings())); }
-            set { this["ContactsRecordStatusReportPageSettings"] = value; }
+            get { return Page("ContactsRecordStatusReport"); }
         }
 
-        [UserScopedSetting]
-        [SettingsSerializeAs(SettingsSerializeAs.Binary)]
         public PageSettings ContactsReportPageSettings
         {
-            get { return (PageSettings)(this["ContactsReportPageSettings"] ?? (this["ContactsReportPageSettings"] = new PageSettings())); }
-            set { this["ContactsReportPageSettings"] = value; }
+            get { return Page("ContactsReport"); }
         }
 
-        [UserScopedSetting]
-        [SettingsSerializeAs(SettingsSerializeAs.Binary)]
         public PageSettings ExpensesReportPageSettings
         {
-            get { return (PageSettings)(this["ExpensesReportPageSettings"] ?? (this["ExpensesReportPageSettings"] = new PageSettings())); }
-            set { this["ExpensesReportPageSettings"] = value; }
+            get { return Page("ExpensesReport"); }
         }
 
-        [UserScopedSetting]
-        [SettingsSerializeAs(SettingsSerializeAs.Binary)]
         public PageSettings MonthlyOilProductionReportPageSettings
         {
-            get { return (PageSettings)(this["MonthlyOilProductionReportPageSettings"] ?? (this["MonthlyOilProductionReportPageSettings"] = new PageSettings())); }
-            set { this["MonthlyOilProductionReportPageSettings"] = value; }
+            get { return Page("MonthlyOilProductionReport"); }
         }
 
-        [UserScopedSetting]
-        [SettingsSerializeAs(SettingsSerializeAs.Binary)]
         public PageSettings RecordReportPageSettings
         {
-            get { return (PageSettings)(this["RecordReportPageSettings"] ?? (this["RecordReportPageSettings"] = new PageSettings())); }
-            set { this["RecordReportPageSettings"] = value; }
+            get { return Page("RecordReport"); }
         }
 
-        [UserScopedSetting]
-        [SettingsSerializeAs(SettingsSerializeAs.Binary)]
         public PageSettings RecordsReportPageSettings
         {
-            get { return (PageSettings)(this["RecordsReportPageSettings"] ?? (this["RecordsReportPageSettings"] = new PageSettings())); }
-            set { this["RecordsReportPageSettings"] = value; }
+            get { return Page("RecordsReport"); }
         }
 
-        [UserScopedSetting]
-        [SettingsSerializeAs(SettingsSerializeAs.Binary)]
         public PageSettings TotalAmountsReportPageSettings
         {
-            get { return (PageSettings)(this["TotalAmountsReportPageSettings"] ?? (this["TotalAmountsReportPageSettings"] = new PageSettings())); }
-            set { this["TotalAmountsReportPageSettings"] = value; }
+            get { return Page("TotalAmountsReport"); }
         }
-
     }
 }
