@@ -90,6 +90,14 @@ namespace C1.C1Report
             {
                 format = "N2";
             }
+            // A rich-text value (the company's logo text) is shown as its plain text.
+            if (v is string && ((string)v).StartsWith(@"{\rtf"))
+            {
+                using (System.Windows.Forms.RichTextBox box = new System.Windows.Forms.RichTextBox { Rtf = (string)v })
+                {
+                    return box.Text;
+                }
+            }
             return format != null && v is IFormattable ? ((IFormattable)v).ToString(format, null) : v.ToString();
         }
     }
