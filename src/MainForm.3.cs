@@ -1146,6 +1146,7 @@ namespace OlivePress
 			this.expensesGrid.VisualStyleManager = this.visualStyleManager;
 			this.expensesGrid.WatermarkImage.WashMode = Janus.Windows.GridEX.WashMode.UseWashColor;
 			this.expensesGrid.RowDoubleClick += new Janus.Windows.GridEX.RowActionEventHandler(this.grid_RowDoubleClick);
+			this.expensesGrid.SelectionChanged += new System.EventHandler(this.grid_SelectionChanged);
 			this.expensesGrid.CurrentLayoutChanging += new System.ComponentModel.CancelEventHandler(this.expensesGrid_CurrentLayoutChanging);
 			// 
 			// expensesDataPanel

@@ -144,8 +144,5 @@ namespace OlivePress
 		private Janus.Windows.Ribbon.ButtonCommand collapseRecordsGridCommand;
 		private Janus.Windows.Ribbon.ButtonCommand expandRecordsGridCommand;
 		private Janus.Windows.Ribbon.ButtonCommand editRecordsColumnsCommand;
-		private System.Drawing.SizeF AutoScaleDimensions;
-		private System.Drawing.Size ClientSize;
-		private System.Drawing.Size MinimumSize;
 	}
 }

@@ -727,12 +727,13 @@ namespace OlivePress
                 recordsBindingSource.DataSource = Data.DataSet;
                 expensesBindingSource.DataSource = Data.DataSet;
 
-                SetOilQualityExpression();
-                SetDacoControls();
-
                 LoadContactsGridLayout();
                 LoadRecordsGridLayout();
                 LoadExpensesGridLayout();
+
+                // The Settings row decides the Daco columns over a saved layout.
+                SetOilQualityExpression();
+                SetDacoControls();
 
                 ShowTotals();
                 totalsCaptionPane.Visible = true;

@@ -75,6 +75,27 @@ namespace OlivePress.Tests
         }
 
         [Fact]
+        public void ExpenseCommandsFollowTheSelectedRow()
+        {
+            OlivePressDataSet.ExpensesRow expense = Data.DataSet.Expenses.NewExpensesRow();
+            expense.ExpenseID = 1;
+            expense.ExpenseDate = DateTime.Today;
+            expense.ContactID = 2;
+            expense.Amount = 100;
+            Data.DataSet.Expenses.AddExpensesRow(expense);
+            Open("expensesNavigationPanel");
+            GridEX expenses = Field<GridEX>("expensesGrid");
+
+            Select(expenses, "ExpenseID", 1);
+            Assert.True(Field<ButtonCommand>("editExpenseCommand").Enabled);
+            Assert.True(Field<ButtonCommand>("deleteExpenseCommand").Enabled);
+            expenses.Row = expenses.RowCount - 1;
+            Assert.Equal(RowType.TotalRow, expenses.GetRow().RowType);
+            Assert.False(Field<ButtonCommand>("editExpenseCommand").Enabled);
+            Assert.False(Field<ButtonCommand>("deleteExpenseCommand").Enabled);
+        }
+
+        [Fact]
         public void TheNavigatorOpensItsPanelAndClosesTheOthers()
         {
             Open("expensesNavigationPanel");
