@@ -133,8 +133,8 @@ namespace OlivePress
                 Properties.Settings.Default.PrintLogoOnReports = printLogoRad.Checked;
 
                 // Pushes the pending Rtf and Image values from the controls into the row before
-                // EndEdit commits it, so recent edits are saved.
-                Validate();
+                // EndEdit commits it, so recent edits are saved (Mono's Validate() does nothing).
+                ValidateChildren(ValidationConstraints.None);
                 settingsBindingSource.EndEdit();
 
                 Data.SaveAllData();
@@ -337,7 +337,6 @@ namespace OlivePress
             // okBtn
             // 
             this.okBtn.Anchor = ((System.Windows.Forms.AnchorStyles)((System.Windows.Forms.AnchorStyles.Bottom | System.Windows.Forms.AnchorStyles.Right)));
-            this.okBtn.DialogResult = System.Windows.Forms.DialogResult.OK;
             this.okBtn.Location = new System.Drawing.Point(616, 547);
             this.okBtn.Name = "okBtn";
             this.okBtn.Size = new System.Drawing.Size(75, 23);

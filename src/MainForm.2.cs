@@ -208,6 +208,7 @@ namespace OlivePress
             {
                 OriginPlacesForm form = new OriginPlacesForm();
                 form.ShowDialog();
+                form.Dispose();
             }
             catch (System.Exception ex)
             {
@@ -223,6 +224,7 @@ namespace OlivePress
             {
                 RecordForm form = new RecordForm(null);
                 form.ShowDialog();
+                form.Dispose();
 
                 // The dialog may have added a record, so commands and totals are recalculated once
                 // it closes.
@@ -558,6 +560,7 @@ namespace OlivePress
                 // Passing null opens the form for a new expense; EditExpense passes an ID.
                 ExpenseForm form = new ExpenseForm(null);
                 form.ShowDialog();
+                form.Dispose();
             }
             catch (System.Exception ex)
             {

@@ -313,6 +313,7 @@ namespace OlivePress
             {
                 SettingsForm sf = new SettingsForm();
                 DialogResult dr = sf.ShowDialog();
+                sf.Dispose();
 
                 // has the database changed?
                 // do we have to reset the grids?
@@ -405,6 +406,7 @@ namespace OlivePress
                 // displaying the about form
                 AboutForm ff = new AboutForm();
                 ff.ShowDialog();
+                ff.Dispose();
             }
             catch (Exception ex)
             {
@@ -464,6 +466,7 @@ namespace OlivePress
                         Close();
                     }
                 }
+                df.Dispose();
             }
             catch (Exception ex)
             {
@@ -516,6 +519,7 @@ namespace OlivePress
                 // displaying the company data form
                 CompanyLogoForm clf = new CompanyLogoForm();
                 clf.ShowDialog();
+                clf.Dispose();
             }
             catch (Exception ex)
             {
@@ -891,6 +895,7 @@ namespace OlivePress
                 // displaying the contact form
                 ContactForm cf = new ContactForm(null);
                 cf.ShowDialog();
+                cf.Dispose();
             }
             catch (Exception ex)
             {

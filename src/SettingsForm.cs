@@ -42,8 +42,9 @@ namespace OlivePress
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                // Pushes the value still being typed into the row before EndEdit commits it.
-                Validate();
+                // Pushes every control's value into the row before EndEdit commits it, also one
+                // changed only with the spin arrows (Mono's Validate() does nothing).
+                ValidateChildren(ValidationConstraints.None);
                 settingsBindingSource.EndEdit();
                 Data.SaveAllData();
 

@@ -96,6 +96,10 @@ namespace OlivePress.Properties
             if (pages.Count > 0)
                 PageSettingsData = string.Join("\n", pages.Select(p => string.Join("|", p.Key, p.Value.PrinterSettings.PrinterName,
                     p.Value.Landscape, p.Value.Margins.Left, p.Value.Margins.Right, p.Value.Margins.Top, p.Value.Margins.Bottom)));
+            // Mono writes a setting that still holds its default as empty, and the next start reads
+            // it back empty; a value assigned to itself is written.
+            foreach (SettingsProperty property in Properties)
+                this[property.Name] = this[property.Name];
             base.OnSettingsSaving(sender, e);
         }
 

@@ -60,6 +60,7 @@ namespace OlivePress.Reporting
                                                       Application.OpenForms[0].DesktopBounds.Width, Application.OpenForms[0].DesktopBounds.Height);
                     // Modal, so control returns only after the preview window is closed.
                     printPreviewForm.ShowDialog();
+                    printPreviewForm.Dispose();
                 }
                 else
                 {
@@ -370,6 +371,7 @@ namespace OlivePress.Reporting
                 }
             }
 
+            reportsForm.Dispose();
         }
 
         #endregion
@@ -486,6 +488,7 @@ namespace OlivePress.Reporting
                     ReportPageSetup(Properties.Settings.Default.ContactsRecordStatusReportPageSettings);
                 }
             }
+            reportsForm.Dispose();
         }
 
         #endregion
@@ -595,6 +598,7 @@ namespace OlivePress.Reporting
                     ReportPageSetup(Properties.Settings.Default.ContactReportPageSettings);
                 }
             }
+            reportsForm.Dispose();
         }
 
         #endregion
@@ -684,6 +688,7 @@ namespace OlivePress.Reporting
                     ReportPageSetup(Properties.Settings.Default.ContactsReportPageSettings);
                 }
             }
+            reportsForm.Dispose();
         }
 
         #endregion
@@ -879,6 +884,7 @@ namespace OlivePress.Reporting
                     ReportPageSetup(Properties.Settings.Default.RecordReportPageSettings);
                 }
             }
+            reportsForm.Dispose();
         }
 
         #endregion
@@ -1063,6 +1069,7 @@ namespace OlivePress.Reporting
                     ReportPageSetup(Properties.Settings.Default.RecordReportPageSettings);
                 }
             }
+            reportsForm.Dispose();
         }
 
         #endregion
@@ -1218,6 +1225,7 @@ namespace OlivePress.Reporting
                 }
             }
 
+            reportsForm.Dispose();
         }
 
         #endregion
@@ -1359,6 +1367,7 @@ namespace OlivePress.Reporting
                     ReportPageSetup(Properties.Settings.Default.ExpensesReportPageSettings);
                 }
             }
+            reportsForm.Dispose();
         }
 
         #endregion
@@ -1523,6 +1532,7 @@ namespace OlivePress.Reporting
                 }
             }
 
+            reportsForm.Dispose();
         }
 
         #endregion

@@ -31,6 +31,8 @@ namespace OlivePress.Tests
             folders.ForEach(f => Directory.Delete(f, true));
             if (savedFolder != "")
                 Data.DatabaseFilePath = savedFolder;
+            else
+                File.Delete(OlivePress.Globals.Application.DataPath + "DatabaseFilePath.txt");
         }
 
         /// <summary>

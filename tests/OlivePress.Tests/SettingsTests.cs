@@ -40,6 +40,8 @@ namespace OlivePress.Tests
             Enter<TextBox>(form, "brandNameTxtBox", c => c.Text = "Ελαιουργείο Κρήτης");
             Enter<NumericUpDown>(form, "oilPriceNum", c => c.Value = 0.45m);
             Enter<NumericUpDown>(form, "specialVirginNum", c => c.Value = 0.5m);
+            // A spin arrow changes the value without moving the focus.
+            Find<NumericUpDown>(form, "oilCorePriceNum").UpButton();
             Enter<CheckBox>(form, "enableDacoChkBox", c => c.Checked = true);
             Enter<CheckBox>(form, "resetGridsChkBox", c => c.Checked = true);
             Enter<Button>(form, "okBtn", c => c.PerformClick());
@@ -51,6 +53,7 @@ namespace OlivePress.Tests
             Assert.Equal("Ελαιουργείο Κρήτης", Data.DataSet.Settings[0].CompanyBrandName);
             Assert.Equal(0.45, Data.DataSet.Settings[0].OilPerKiloPrice);
             Assert.Equal(0.5, Data.DataSet.Settings[0].SpecialVirginOilMaxSharpness);
+            Assert.Equal(0.06, Data.DataSet.Settings[0].OilCorePerKiloPrice, 6);
             Assert.True(Data.DataSet.Settings[0].EnableDaco);
         }
 

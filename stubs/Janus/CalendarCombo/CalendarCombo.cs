@@ -21,5 +21,19 @@ namespace Janus.Windows.CalendarCombo
             get => !Enabled;
             set => Enabled = !value;
         }
+
+        // Mono's DateTimePicker throws when an arrow key would pass MinDate or MaxDate; the date
+        // box keeps its value there instead.
+        protected override void OnKeyDown(KeyEventArgs e)
+        {
+            try
+            {
+                base.OnKeyDown(e);
+            }
+            catch (ArgumentException)
+            {
+                e.Handled = true;
+            }
+        }
     }
 }
