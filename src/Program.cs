@@ -1,4 +1,5 @@
 using System;
+using System.Threading;
 using System.Windows.Forms;
 
 using OlivePress.Globals;
@@ -21,6 +22,7 @@ namespace OlivePress
                 Globals.Application.ShowSplash();
                 System.Windows.Forms.Application.EnableVisualStyles();
                 System.Windows.Forms.Application.SetCompatibleTextRenderingDefault(true);
+                System.Windows.Forms.Application.ThreadException += new ThreadExceptionEventHandler(Application_ThreadException);
                 System.Windows.Forms.Application.Run(new MainForm());
             }
             catch (CaughtedException)
@@ -33,6 +35,19 @@ namespace OlivePress
                 Globals.Application.CloseSplash();
                 ExceptionHandler.RecordException(ex);
             }      
+        }
+
+        // An exception inside an event is treated as Main's own catch blocks treat it, and the program goes on.
+        static void Application_ThreadException(object sender, ThreadExceptionEventArgs e)
+        {
+            if (e.Exception is CaughtedException)
+            {
+                MessageBox.Show(Resources.GeneralExceptionMessage, Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+            }
+            else
+            {
+                ExceptionHandler.RecordException(e.Exception);
+            }
         }
     }
 }

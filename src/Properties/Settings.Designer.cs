@@ -79,7 +79,9 @@ namespace OlivePress.Properties
                 foreach (string[] v in PageSettingsData.Split('\n').Select(l => l.Split('|')).Where(v => v.Length == 7))
                 {
                     PageSettings saved = new PageSettings();
-                    saved.PrinterSettings.PrinterName = v[1];
+                    // Mono fails on a printer that is no longer installed; the page then keeps the default one
+                    if (PrinterSettings.InstalledPrinters.Cast<string>().Contains(v[1]))
+                        saved.PrinterSettings.PrinterName = v[1];
                     saved.Landscape = bool.Parse(v[2]);
                     saved.Margins = new Margins(int.Parse(v[3]), int.Parse(v[4]), int.Parse(v[5]), int.Parse(v[6]));
                     pages[v[0]] = saved;
@@ -93,8 +95,9 @@ namespace OlivePress.Properties
 
         protected override void OnSettingsSaving(object sender, CancelEventArgs e)
         {
+            // a page without a valid printer cannot tell its orientation, and is not kept
             if (pages.Count > 0)
-                PageSettingsData = string.Join("\n", pages.Select(p => string.Join("|", p.Key, p.Value.PrinterSettings.PrinterName,
+                PageSettingsData = string.Join("\n", pages.Where(p => p.Value.PrinterSettings.IsValid).Select(p => string.Join("|", p.Key, p.Value.PrinterSettings.PrinterName,
                     p.Value.Landscape, p.Value.Margins.Left, p.Value.Margins.Right, p.Value.Margins.Top, p.Value.Margins.Bottom)));
             // Mono writes a setting that still holds its default as empty, and the next start reads
             // it back empty; a value assigned to itself is written.

@@ -95,7 +95,7 @@ namespace C1.C1Report
             {
                 using (System.Windows.Forms.RichTextBox box = new System.Windows.Forms.RichTextBox { Rtf = (string)v })
                 {
-                    return box.Text;
+                    return box.Text.TrimEnd('\r', '\n');
                 }
             }
             return format != null && v is IFormattable ? ((IFormattable)v).ToString(format, null) : v.ToString();
@@ -283,6 +283,11 @@ namespace C1.C1Report
                     cell.X = 0;
                 }
                 line.Cells.Add(cell);
+                if (f.Picture == null)
+                {
+                    // a text of several lines takes a line's height for each
+                    line.H = Math.Max(line.H, 13 * (cell.Text ?? "").Split('\n').Length);
+                }
                 x = f.Picture != null ? 100 : cell.X + f.Width;
             }
         }

@@ -57,7 +57,13 @@ namespace C1.C1Report
                     }
                     else if (!string.IsNullOrEmpty(c.Text))
                     {
-                        Text(c, RectangleF.Inflate(r, -2, 0));
+                        // each line of the text on a line of its own
+                        string[] texts = c.Text.Split('\n');
+                        for (int i = 0; i < texts.Length; i++)
+                        {
+                            Cell part = new Cell { Text = texts[i].TrimEnd('\r'), Size = c.Size, Bold = c.Bold, Right = c.Right };
+                            Text(part, RectangleF.Inflate(new RectangleF(r.X, r.Y + i * 13, r.Width, texts.Length == 1 ? r.Height : 13), -2, 0));
+                        }
                     }
                 }
                 if (l.Rule)

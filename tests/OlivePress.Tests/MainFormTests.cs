@@ -77,12 +77,17 @@ namespace OlivePress.Tests
         [Fact]
         public void ExpenseCommandsFollowTheSelectedRow()
         {
-            OlivePressDataSet.ExpensesRow expense = Data.DataSet.Expenses.NewExpensesRow();
-            expense.ExpenseID = 1;
-            expense.ExpenseDate = DateTime.Today;
-            expense.ContactID = 2;
-            expense.Amount = 100;
-            Data.DataSet.Expenses.AddExpensesRow(expense);
+            Func<int, OlivePressDataSet.ExpensesRow> addExpense = id =>
+            {
+                OlivePressDataSet.ExpensesRow expense = Data.DataSet.Expenses.NewExpensesRow();
+                expense.ExpenseID = id;
+                expense.ExpenseDate = DateTime.Today;
+                expense.ContactID = 2;
+                expense.Amount = 100;
+                Data.DataSet.Expenses.AddExpensesRow(expense);
+                return expense;
+            };
+            addExpense(1);
             Open("expensesNavigationPanel");
             GridEX expenses = Field<GridEX>("expensesGrid");
 
@@ -92,6 +97,14 @@ namespace OlivePress.Tests
             expenses.Row = expenses.RowCount - 1;
             Assert.Equal(RowType.TotalRow, expenses.GetRow().RowType);
             Assert.False(Field<ButtonCommand>("editExpenseCommand").Enabled);
+            Assert.False(Field<ButtonCommand>("deleteExpenseCommand").Enabled);
+
+            // a row added, then removed, under the selection
+            OlivePressDataSet.ExpensesRow added = addExpense(2);
+            Assert.Equal(added, ((System.Data.DataRowView)expenses.GetRow().DataRow).Row);
+            Assert.True(Field<ButtonCommand>("editExpenseCommand").Enabled);
+            added.Delete();
+            Assert.Equal(RowType.TotalRow, expenses.GetRow().RowType);
             Assert.False(Field<ButtonCommand>("deleteExpenseCommand").Enabled);
         }
 

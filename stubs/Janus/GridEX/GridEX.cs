@@ -37,7 +37,7 @@ namespace Janus.Windows.GridEX
         private DataTable built;
         private object source;
         private string member = "", original, sortKey;
-        private bool init, pending, colsDirty = true, sortDesc;
+        private bool init, pending, raised, colsDirty = true, sortDesc;
         private int lastOff = -1;
         private Font bold;
         private Form hooked;
@@ -66,7 +66,10 @@ namespace Janus.Windows.GridEX
             g.SelectionChanged += (s, e) =>
             {
                 if (!init && IsHandleCreated)
+                {
+                    raised = true;
                     SelectionChanged?.Invoke(this, e);
+                }
             };
             g.KeyPress += (s, e) =>
             {
@@ -589,7 +592,9 @@ namespace Janus.Windows.GridEX
             DataTable t = Table;
             if (t != built || colsDirty)
                 BuildColumns(t);
-            object id = RowAt(g.CurrentCell?.RowIndex ?? -1)?.id;
+            GridEXRow before = RowAt(g.CurrentCell?.RowIndex ?? -1);
+            object id = before?.id;
+            raised = false;
             List<GridEXRow> recs = list == null ? new List<GridEXRow>() :
                 list.OfType<DataRowView>().Select(v => new GridEXRow(this, RowType.Record, v)).Where(Match).ToList();
             if (sortKey != null)
@@ -626,6 +631,10 @@ namespace Janus.Windows.GridEX
             else
                 First();
             g.Invalidate();
+            // tells when the current row has become a different row, if the grid's own selection did not
+            GridEXRow now = RowAt(g.CurrentCell?.RowIndex ?? -1);
+            if (!raised && IsHandleCreated && (now?.RowType != before?.RowType || !Equals(now?.id, id)))
+                SelectionChanged?.Invoke(this, EventArgs.Empty);
         }
 
         private void BuildColumns(DataTable t)
