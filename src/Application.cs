@@ -302,6 +302,7 @@ public static void PreviewDocument(System.Drawing.Printing.PrintDocument documen
                     printPreviewDialog.ShowInTaskbar = true;
                     printPreviewDialog.ShowDialog();
                     printPreviewDialog.Activate();
+                    printPreviewDialog.Dispose();
                 }
                 else {
                     MessageBox.Show(Properties.Resources.InvalidPrinterError, AssemblyTitle);

@@ -1,5 +1,6 @@
 using System;
 using System.Drawing;
+using System.IO;
 using System.Windows.Forms;
 using System.Management;
 
@@ -111,9 +112,18 @@ namespace OlivePress
 
         private void setPhotoBtn_Click(object sender, EventArgs e)
         {
-            if (openFileDialog.ShowDialog() == DialogResult.OK)
+            try
             {
-                photoPictureBox.Image = Image.FromFile(openFileDialog.FileName);
+                if (openFileDialog.ShowDialog() == DialogResult.OK)
+                {
+                    // Read from a copy of the file, so the file itself is not kept open.
+                    photoPictureBox.Image = Image.FromStream(new MemoryStream(File.ReadAllBytes(openFileDialog.FileName)));
+                }
+            }
+            catch (Exception ex)
+            {
+                MessageBox.Show(Properties.Resources.GeneralExceptionMessage, Globals.Application.AssemblyTitle, MessageBoxButtons.OK, MessageBoxIcon.Error);
+                ExceptionHandler.RecordException(ex);
             }
         }
 

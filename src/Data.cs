@@ -498,10 +498,10 @@ namespace OlivePress
 
         public static OlivePressDataSet.RecordsDataTable GetPeriodRecords(int periodStartYear)
         {
-            // A season covers 1 September of the start year up to 30 July of the next year, e.g.
-            // 2020 gives 2020-09-01 to 2021-07-30.
+            // A season covers 1 September of the start year up to 31 August of the next year, e.g.
+            // 2020 gives 2020-09-01 to 2021-08-31.
             DateTime startDate = new DateTime(periodStartYear, 9, 1);
-            DateTime endDate = new DateTime(periodStartYear + 1, 7, 30);
+            DateTime endDate = new DateTime(periodStartYear + 1, 8, 31);
             return recordsTA.GetDataByDates(startDate, endDate);
         }
 
@@ -517,7 +517,7 @@ namespace OlivePress
 
 
             DateTime startDate = new DateTime(periodStartYear, 9, 1);
-            DateTime endDate = new DateTime(periodStartYear + 1, 7, 30);
+            DateTime endDate = new DateTime(periodStartYear + 1, 8, 31);
             recordsTA.FillByDatesAndContact(tempDataSet.Records, contactID, startDate, endDate);
             return tempDataSet.Records;
 

@@ -51,11 +51,14 @@ namespace OlivePress
             }
             catch (CaughtedException exp)
             {
+                // The check stops at its first failure, so the failure is shown once.
+                timer.Stop();
                 MessageBox.Show(exp.Message, Globals.Application.AssemblyTitle,
                     MessageBoxButtons.OK);
             }
             catch (Exception exp)
             {
+                timer.Stop();
                 MessageBox.Show(Properties.Resources.GeneralExceptionMessage, Globals.Application.AssemblyTitle,
                     MessageBoxButtons.OK);
                 RecordException(exp);

@@ -176,9 +176,12 @@ namespace OlivePress
                 // and no error is shown.
                 if (File.Exists(fileName))
                 {
-                    FileStream stream = new FileStream(fileName, FileMode.Open);
-                    this.contactsGrid.LoadLayoutFile(stream);
-                    stream.Close();
+                    // A damaged file makes LoadLayoutFile throw; the file is closed all the same.
+                    using (FileStream stream = new FileStream(fileName, FileMode.Open))
+                    {
+                        this.contactsGrid.LoadLayoutFile(stream);
+                        stream.Close();
+                    }
                 }
             }
             catch (CaughtedException ex)
@@ -291,12 +294,12 @@ namespace OlivePress
                 MessageBox.Show(ex.Message, Globals.Application.AssemblyTitle, MessageBoxButtons.OK,
                     MessageBoxIcon.Error);
             }
-            catch (System.Exception ex)
+            catch (System.Exception)
             {
                 // Pending changes in the shared data set are rejected before the exception goes up
                 // the call stack, so a partly applied deletion does not stay in memory.
                 Data.RejectChangesSafely();
-                throw ex;
+                throw;
             }
             finally
             {
@@ -527,9 +530,11 @@ namespace OlivePress
                 // place.
                 if (File.Exists(fileName))
                 {
-                    FileStream stream = new FileStream(fileName, FileMode.Open);
-                    this.recordsGrid.LoadLayoutFile(stream);
-                    stream.Close();
+                    using (FileStream stream = new FileStream(fileName, FileMode.Open))
+                    {
+                        this.recordsGrid.LoadLayoutFile(stream);
+                        stream.Close();
+                    }
                 }
             }
             catch (CaughtedException ex)
@@ -775,9 +780,11 @@ namespace OlivePress
                 // place.
                 if (File.Exists(fileName))
                 {
-                    FileStream stream = new FileStream(fileName, FileMode.Open);
-                    this.expensesGrid.LoadLayoutFile(stream);
-                    stream.Close();
+                    using (FileStream stream = new FileStream(fileName, FileMode.Open))
+                    {
+                        this.expensesGrid.LoadLayoutFile(stream);
+                        stream.Close();
+                    }
                 }
             }
             catch (CaughtedException ex)

@@ -1000,8 +1000,8 @@ namespace OlivePress
                     }
                 }
 
-                // When nothing usable is selected, every grid row is reported; that branch reads
-                // ContactID from each row and assumes there are no group rows.
+                // When nothing usable is selected, every contact row of the grid is reported; the
+                // entries that group rows leave empty are dropped.
                 if (contactsGrid.SelectedItems.Count > 0 && contactsIDs.Count > 0)
                 {
                     contacts = new OlivePressDataSet.ContactsRow[contactsIDs.Count];
@@ -1020,6 +1020,7 @@ namespace OlivePress
 
                     for (int i = 0; i < contactsGrid.RowCount; i++)
                     {
+                        if (contactsGrid.GetRow(i).RowType != RowType.Record) continue;
                         int contactID = int.Parse(contactsGrid.GetRow(i).Cells["ContactID"].Value.ToString());
 
                         OlivePressDataSet.ContactsRow contactRow =
@@ -1027,6 +1028,7 @@ namespace OlivePress
 
                         contacts[i] = contactRow;
                     }
+                    contacts = Array.FindAll(contacts, contactRow => contactRow != null);
                 }
 
                 OlivePressDataSet tmpDs = new OlivePressDataSet();

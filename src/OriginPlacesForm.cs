@@ -184,7 +184,7 @@ namespace OlivePress
                 return false;
             }
             //Elengxos gia arnitiko syntelesti
-            if (gridRow.Cells["Factor"].Value != null && double.Parse(gridRow.Cells["Factor"].Value.ToString()) < 0)
+            if (gridRow.Cells["Factor"].Value != null && gridRow.Cells["Factor"].Value != DBNull.Value && double.Parse(gridRow.Cells["Factor"].Value.ToString()) < 0)
             {
                 MessageBox.Show(Resources.InvalidOriginPlaceFactorMessage, Application.AssemblyTitle);
                 return false;

@@ -20,8 +20,9 @@ namespace OlivePress
 					// version's path.
 					using (RegistryKey lRegistryKey = Microsoft.Win32.Registry.LocalMachine.OpenSubKey(@"Software\GarneTo\" + Globals.Application.AssemblyProduct + "\\" + Globals.Application.AssemblyVersion))
 					{
-						// GetValue returns null when the value has not been set.
-						return (string)lRegistryKey.GetValue("DatabaseFilePath");
+						// OpenSubKey returns null when the key has not been created, GetValue when the
+						// value has not been set.
+						return lRegistryKey == null ? null : (string)lRegistryKey.GetValue("DatabaseFilePath");
 					}
 				}
 				catch (CaughtedException ex)
@@ -70,7 +71,7 @@ namespace OlivePress
 							// The value name joins product and version, so each installed version
 							// has its own startup entry; the command passes "Autorun" so the
 							// program can tell it was started at logon.
-							lRegistryKey.SetValue(Globals.Application.AssemblyProduct + Globals.Application.AssemblyVersion, AppDomain.CurrentDomain.BaseDirectory + Globals.Application.AssemblyProduct + ".exe Autorun");
+							lRegistryKey.SetValue(Globals.Application.AssemblyProduct + Globals.Application.AssemblyVersion, "\"" + AppDomain.CurrentDomain.BaseDirectory + Globals.Application.AssemblyProduct + ".exe\" Autorun");
 						}
 					}
 					else

@@ -784,7 +784,7 @@ namespace OlivePress
             // 
             // superTip
             // 
-            this.superTip.AutoPopDelay = 100;
+            this.superTip.AutoPopDelay = 5000;
             this.superTip.ImageList = null;
             this.superTip.InitialDelay = 300;
             this.superTip.ShowAlways = true;

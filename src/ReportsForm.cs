@@ -218,7 +218,7 @@ namespace OlivePress
             {
                 // Only "A4" maps to A4. Any other value, including a saved setting that matches no
                 // item, is reported as Preprinted.
-                if (this.recordDocumentTypeCmbBox.SelectedValue.ToString() == OlivePress.Reporting.RecordDocumentType.A4.ToString())
+                if (Convert.ToString(this.recordDocumentTypeCmbBox.SelectedValue) == OlivePress.Reporting.RecordDocumentType.A4.ToString())
                 {
                     return OlivePress.Reporting.RecordDocumentType.A4;
                 }
@@ -286,10 +286,10 @@ namespace OlivePress
                 this.expensesToDateDtPick.Value = this.expensesFromDateDtPick.Value.AddMonths(1).AddDays(-1);
 
                 this.monthlyOilProductionMonthDtPick.Value = DateTime.Now;
-                // The season starts on 1 October of the current year. Its ValueChanged sets the
+                // The season starts on the last 1 October up to today. Its ValueChanged sets the
                 // declaration month's MinDate, so this line must run after the month picker is
                 // set.
-                this.monthlyOilProductionPeriodStartDtPick.Value = new DateTime(DateTime.Now.Year, 10, 1);
+                this.monthlyOilProductionPeriodStartDtPick.Value = new DateTime(DateTime.Now.Month >= 10 ? DateTime.Now.Year : DateTime.Now.Year - 1, 10, 1);
 
                 switch (reportType)
                 {
@@ -382,8 +382,8 @@ namespace OlivePress
             try
             {
                 // These values are read back by the constructor the next time the dialog opens, on
-                // any close path, including cancel.
-                Properties.Settings.Default.RecordDocumentType = this.recordDocumentTypeCmbBox.SelectedValue.ToString();
+                // any close path, including cancel; a combo with no item chosen saves Preprinted.
+                Properties.Settings.Default.RecordDocumentType = this.RecordDocumentType.ToString();
                 Properties.Settings.Default.BypassRecordReportPrintDialog = this.bypassRecordReportPrintDialogChkBox.Checked;
             }
             catch (CaughtedException cEx)

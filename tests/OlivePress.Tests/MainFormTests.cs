@@ -1,5 +1,9 @@
 using System;
+using System.IO;
+using System.Linq;
 using System.Reflection;
+using System.Text;
+using System.Windows.Forms;
 using Janus.Windows.GridEX;
 using Janus.Windows.Ribbon;
 using Janus.Windows.UI.Dock;
@@ -106,6 +110,37 @@ namespace OlivePress.Tests
             added.Delete();
             Assert.Equal(RowType.TotalRow, expenses.GetRow().RowType);
             Assert.False(Field<ButtonCommand>("deleteExpenseCommand").Enabled);
+        }
+
+        [Fact]
+        public void ContactsReportOfAGroupedGridWithAGroupRowSelectedOpensItsDialog()
+        {
+            Open("contactsNavigationPanel");
+            GridEX contacts = Field<GridEX>("contactsGrid");
+            MemoryStream layout = new MemoryStream();
+            contacts.SaveLayoutFile(layout);
+            contacts.LoadLayoutFile(new MemoryStream(Encoding.UTF8.GetBytes(Encoding.UTF8.GetString(layout.ToArray()) + "group=Region||Περιοχή\n")));
+            for (int i = 0; i < contacts.RowCount; i++)
+                if (contacts.GetRow(i).RowType == RowType.GroupHeader)
+                    contacts.Row = i;
+
+            Type shown = null;
+            using (Timer timer = new Timer { Interval = 100 })
+            {
+                timer.Tick += (s, e) =>
+                {
+                    Form modal = System.Windows.Forms.Application.OpenForms.Cast<Form>().FirstOrDefault(f => f.Modal);
+                    if (modal != null)
+                    {
+                        timer.Stop();
+                        shown = modal.GetType();
+                        modal.DialogResult = DialogResult.Cancel;
+                    }
+                };
+                timer.Start();
+                typeof(MainForm).GetMethod("ShowContactsReport", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(form, null);
+            }
+            Assert.Equal(typeof(ReportsForm), shown);
         }
 
         [Fact]

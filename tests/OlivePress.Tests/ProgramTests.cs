@@ -24,6 +24,9 @@ namespace OlivePress.Tests
         public void RegistryDatabaseFilePathRoundTrips()
         {
             string folder = Path.GetTempPath() + Guid.NewGuid().ToString() + Path.DirectorySeparatorChar;
+            // a version that has not stored its path yet
+            Microsoft.Win32.Registry.LocalMachine.DeleteSubKeyTree(@"Software\GarneTo\" + Globals.Application.AssemblyProduct + "\\" + Globals.Application.AssemblyVersion, false);
+            Assert.Null(Registry.DatabaseFilePath);
 
             Registry.DatabaseFilePath = folder;
 

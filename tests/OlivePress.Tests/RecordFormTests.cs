@@ -1,4 +1,5 @@
 using System;
+using System.IO;
 using System.Windows.Forms;
 using Janus.Windows.EditControls;
 using Janus.Windows.GridEX.EditControls;
@@ -147,6 +148,21 @@ namespace OlivePress.Tests
 
             Data.FillAllData();
             Assert.Equal(0.2, Data.DataSet.OriginPlaces[1].Factor);
+        }
+
+        [Fact]
+        public void OriginPlacesStayOpenWhenOkCannotSave()
+        {
+            OriginPlacesForm form = new OriginPlacesForm();
+            Run(form, () =>
+            {
+                Edit((DataGridView)form.Controls["originPlacesGrid"].Controls[0], "PlaceName", "Λόφος");
+                File.Delete(Data.DatabaseFilePath + Properties.Resources.DatabaseFileName);
+                Answer(DialogResult.OK);
+                Find<Button>(form, "okBtn").PerformClick();
+                Assert.True(asked);
+                Assert.Equal(DialogResult.None, form.DialogResult);
+            });
         }
     }
 }

@@ -163,6 +163,19 @@ namespace OlivePress.Tests
         }
 
         [Fact]
+        public void SavedDocumentTypeThatMatchesNoItemGivesPreprinted()
+        {
+            Properties.Settings.Default.RecordDocumentType = "A5";
+            using (ReportsForm form = new ReportsForm(ReportType.Record))
+            {
+                form.Show();
+                Assert.Equal(RecordDocumentType.Preprinted, form.RecordDocumentType);
+                form.Close();
+            }
+            Assert.Equal("Preprinted", Properties.Settings.Default.RecordDocumentType);
+        }
+
+        [Fact]
         public void CanceledRecordReportNegatesTheAmounts()
         {
             OlivePressDataSet source = RecordDataSet(5);
