@@ -378,16 +378,16 @@ public static void PrintDocument(Janus.Windows.GridEX.GridEXPrintDocument gridEX
             }
 
             if (control.GetType() == typeof(Button)) {
-                ((Button)control).Enabled = false;
+                control.Enabled = false;
             }
             if (control.GetType() == typeof(CheckBox)) {
-                ((CheckBox)control).Enabled = false;
+                control.Enabled = false;
             }
             if (control.GetType() == typeof(NumericUpDown)) {
-                ((NumericUpDown)control).Enabled = false;
+                control.Enabled = false;
             }
             if (control.GetType() == typeof(RadioButton)) {
-                ((RadioButton)control).Enabled = false;
+                control.Enabled = false;
             }
             if (control.GetType() == typeof(CalendarCombo)) {
                 ((CalendarCombo)control).ReadOnly = true;
@@ -397,11 +397,10 @@ public static void PrintDocument(Janus.Windows.GridEX.GridEXPrintDocument gridEX
             }
 
             if (control.GetType() == typeof(Janus.Windows.GridEX.EditControls.NumericEditBox)) {
-                Janus.Windows.GridEX.EditControls.NumericEditBox numericEditBox = ((Janus.Windows.GridEX.EditControls.NumericEditBox)control);
-                numericEditBox.ReadOnly = true;
+                ((Janus.Windows.GridEX.EditControls.NumericEditBox)control).ReadOnly = true;
             }
-            foreach (Control temp in control.Controls) {
-                MakeControlReadOnly(temp);
+            foreach (Control child in control.Controls) {
+                MakeControlReadOnly(child);
             }
         }
 

@@ -30,7 +30,7 @@ namespace OlivePress
         private RadioButton printTextRad;
         private RadioButton printLogoRad;
         private Label label2;
-        private CheckBox showHotelDataOnReportsChkBox;
+        private CheckBox printCompanyDataOnReportsChkBox;
 
         #endregion Form Controls
 
@@ -52,7 +52,7 @@ namespace OlivePress
 
                 reportDataTxtBox.DataBindings.Add("Rtf", settingsBindingSource, "CompanyLogoText");
 
-                showHotelDataOnReportsChkBox.Checked = Properties.Settings.Default.PrintCompanyDataOnReports;
+                printCompanyDataOnReportsChkBox.Checked = Properties.Settings.Default.PrintCompanyDataOnReports;
                 printLogoRad.Checked = Properties.Settings.Default.PrintLogoOnReports;
                 printTextRad.Checked = !Properties.Settings.Default.PrintLogoOnReports;
 
@@ -77,7 +77,7 @@ namespace OlivePress
 
         }
 
-        private void HotelDataForm_Load(object sender, EventArgs e)
+        private void CompanyLogoForm_Load(object sender, EventArgs e)
         {
         }
 
@@ -138,7 +138,7 @@ namespace OlivePress
             {
                 Cursor.Current = Cursors.WaitCursor;
 
-                Properties.Settings.Default.PrintCompanyDataOnReports = showHotelDataOnReportsChkBox.Checked;
+                Properties.Settings.Default.PrintCompanyDataOnReports = printCompanyDataOnReportsChkBox.Checked;
                 // Only the logo choice is stored; the text choice is read back as its negation.
                 Properties.Settings.Default.PrintLogoOnReports = printLogoRad.Checked;
 
@@ -167,7 +167,7 @@ namespace OlivePress
 
         }
 
-        private void HotelDataForm_FormClosing(object sender, FormClosingEventArgs e)
+        private void CompanyLogoForm_FormClosing(object sender, FormClosingEventArgs e)
         {
             // After OK the row is already committed, so this discards only uncommitted edits, as
             // on Cancel or the close box.
@@ -180,7 +180,7 @@ namespace OlivePress
             textGrpBox.Enabled = printTextRad.Checked;
         }
 
-        private void showHotelDataOnReportsChkBox_CheckedChanged(object sender, EventArgs e)
+        private void printCompanyDataOnReportsChkBox_CheckedChanged(object sender, EventArgs e)
         {
             SetControlsVisibilityAccessibility();
         }
@@ -191,11 +191,11 @@ namespace OlivePress
         /// </summary>
         private void SetControlsVisibilityAccessibility()
         {
-            printLogoRad.Enabled = showHotelDataOnReportsChkBox.Checked;
-            printTextRad.Enabled = showHotelDataOnReportsChkBox.Checked;
+            printLogoRad.Enabled = printCompanyDataOnReportsChkBox.Checked;
+            printTextRad.Enabled = printCompanyDataOnReportsChkBox.Checked;
 
-            logoGrpBox.Enabled = printLogoRad.Checked && showHotelDataOnReportsChkBox.Checked;
-            textGrpBox.Enabled = printTextRad.Checked && showHotelDataOnReportsChkBox.Checked;
+            logoGrpBox.Enabled = printLogoRad.Checked && printCompanyDataOnReportsChkBox.Checked;
+            textGrpBox.Enabled = printTextRad.Checked && printCompanyDataOnReportsChkBox.Checked;
         }
 
         protected override void Dispose(bool disposing)
@@ -236,7 +236,7 @@ namespace OlivePress
             this.printTextRad = new System.Windows.Forms.RadioButton();
             this.printLogoRad = new System.Windows.Forms.RadioButton();
             this.label2 = new System.Windows.Forms.Label();
-            this.showHotelDataOnReportsChkBox = new System.Windows.Forms.CheckBox();
+            this.printCompanyDataOnReportsChkBox = new System.Windows.Forms.CheckBox();
             this.logoGrpBox.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.photoPictureBox)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.settingsBindingSource)).BeginInit();
@@ -437,17 +437,17 @@ namespace OlivePress
             this.label2.TabIndex = 17;
             this.label2.Text = "Να εκτυπώνεται το:";
             // 
-            // showHotelDataOnReportsChkBox
+            // printCompanyDataOnReportsChkBox
             // 
-            this.showHotelDataOnReportsChkBox.AutoSize = true;
-            this.showHotelDataOnReportsChkBox.Location = new System.Drawing.Point(12, 37);
-            this.showHotelDataOnReportsChkBox.Name = "showHotelDataOnReportsChkBox";
-            this.showHotelDataOnReportsChkBox.Size = new System.Drawing.Size(347, 18);
-            this.showHotelDataOnReportsChkBox.TabIndex = 1;
-            this.showHotelDataOnReportsChkBox.Text = "Να γίνεται εκτύπωση των παρακάτω στοιχείων στις εκτυπώσεις.";
-            this.showHotelDataOnReportsChkBox.UseCompatibleTextRendering = true;
-            this.showHotelDataOnReportsChkBox.UseVisualStyleBackColor = true;
-            this.showHotelDataOnReportsChkBox.CheckedChanged += new System.EventHandler(this.showHotelDataOnReportsChkBox_CheckedChanged);
+            this.printCompanyDataOnReportsChkBox.AutoSize = true;
+            this.printCompanyDataOnReportsChkBox.Location = new System.Drawing.Point(12, 37);
+            this.printCompanyDataOnReportsChkBox.Name = "printCompanyDataOnReportsChkBox";
+            this.printCompanyDataOnReportsChkBox.Size = new System.Drawing.Size(347, 18);
+            this.printCompanyDataOnReportsChkBox.TabIndex = 1;
+            this.printCompanyDataOnReportsChkBox.Text = "Να γίνεται εκτύπωση των παρακάτω στοιχείων στις εκτυπώσεις.";
+            this.printCompanyDataOnReportsChkBox.UseCompatibleTextRendering = true;
+            this.printCompanyDataOnReportsChkBox.UseVisualStyleBackColor = true;
+            this.printCompanyDataOnReportsChkBox.CheckedChanged += new System.EventHandler(this.printCompanyDataOnReportsChkBox_CheckedChanged);
             // 
             // CompanyLogoForm
             // 
@@ -455,7 +455,7 @@ namespace OlivePress
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
             this.CancelButton = this.cancelBtn;
             this.ClientSize = new System.Drawing.Size(784, 582);
-            this.Controls.Add(this.showHotelDataOnReportsChkBox);
+            this.Controls.Add(this.printCompanyDataOnReportsChkBox);
             this.Controls.Add(this.printTextRad);
             this.Controls.Add(this.printLogoRad);
             this.Controls.Add(this.label2);
@@ -471,8 +471,8 @@ namespace OlivePress
             this.ShowIcon = false;
             this.StartPosition = System.Windows.Forms.FormStartPosition.CenterScreen;
             this.Text = "Λογότυπο Επιχείρησης";
-            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.HotelDataForm_FormClosing);
-            this.Load += new System.EventHandler(this.HotelDataForm_Load);
+            this.FormClosing += new System.Windows.Forms.FormClosingEventHandler(this.CompanyLogoForm_FormClosing);
+            this.Load += new System.EventHandler(this.CompanyLogoForm_Load);
             this.logoGrpBox.ResumeLayout(false);
             ((System.ComponentModel.ISupportInitialize)(this.photoPictureBox)).EndInit();
             ((System.ComponentModel.ISupportInitialize)(this.settingsBindingSource)).EndInit();

@@ -459,7 +459,7 @@ namespace OlivePress
         public static int[] GetPeriodsStartYears()
         {
             int[] returnValue = new int[0];
-            ArrayList array = new ArrayList();
+            ArrayList years = new ArrayList();
             try
             {
                 OleDbCommand cmd =
@@ -472,16 +472,16 @@ namespace OlivePress
                 {
                     if (reader == null) throw new Exception("variable reader=null");
                     while (reader.Read())
-                        array.Add(int.Parse(reader.GetValue(0).ToString()));
+                        years.Add(int.Parse(reader.GetValue(0).ToString()));
 
                     // The current season is always listed, even before it has any records; it is
                     // appended after the sorted query rows, so it may end the list out of order.
-                    if (!array.Contains(Globals.Period.CurrentPeriodMinDateTime.Year))
-                        array.Add(Globals.Period.CurrentPeriodMinDateTime.Year);
+                    if (!years.Contains(Globals.Period.CurrentPeriodMinDateTime.Year))
+                        years.Add(Globals.Period.CurrentPeriodMinDateTime.Year);
 
-                    returnValue = new Int32[array.Count];
-                    for (int i = 0; i < array.Count; i++)
-                        returnValue[i] = int.Parse(array[i].ToString());
+                    returnValue = new Int32[years.Count];
+                    for (int i = 0; i < years.Count; i++)
+                        returnValue[i] = int.Parse(years[i].ToString());
                 }
             }
             catch (Exception exp)
@@ -632,15 +632,15 @@ namespace OlivePress
         /// </summary>
         public static bool CheckContactIdentityNumberExistence(string identityNumber)
         {
-            bool tempValue = false;
-            int i = 0;
+            bool openedHere = false;
+            int count = 0;
             try
             {
 
                 if (connection.State == ConnectionState.Closed)
                 {
                     connection.Open();
-                    tempValue = true;
+                    openedHere = true;
                 }
                 OleDbCommand command = new OleDbCommand();
 
@@ -651,18 +651,18 @@ namespace OlivePress
                 OleDbDataReader reader = command.ExecuteReader();
                 if (reader == null) throw new Exception("variable reader=null");
                 reader.Read();
-                i = reader.GetInt32(0);
+                count = reader.GetInt32(0);
 
                 reader.Close();
             }
             finally
             {
-                if (tempValue == true)
+                if (openedHere == true)
                 {
                     connection.Close();
                 }
             }
-            if (i >= 1)
+            if (count >= 1)
                 return true;
 
             return false;
@@ -670,15 +670,15 @@ namespace OlivePress
 
         public static bool CheckContactAFMExistence(string afm)
         {
-            bool tempValue = false;
-            int i = 0;
+            bool openedHere = false;
+            int count = 0;
             try
             {
 
                 if (connection.State == ConnectionState.Closed)
                 {
                     connection.Open();
-                    tempValue = true;
+                    openedHere = true;
                 }
                 OleDbCommand command = new OleDbCommand();
 
@@ -689,18 +689,18 @@ namespace OlivePress
                 OleDbDataReader reader = command.ExecuteReader();
                 if (reader == null) throw new Exception("variable reader=null");
                 reader.Read();
-                i = reader.GetInt32(0);
+                count = reader.GetInt32(0);
 
                 reader.Close();
             }
             finally
             {
-                if (tempValue == true)
+                if (openedHere == true)
                 {
                     connection.Close();
                 }
             }
-            if (i >= 1)
+            if (count >= 1)
                 return true;
 
             return false;
@@ -708,15 +708,15 @@ namespace OlivePress
 
         public static bool CheckExpenseDocumentNoExistence(string documentNo)
         {
-            bool tempValue = false;
-            int i = 0;
+            bool openedHere = false;
+            int count = 0;
             try
             {
 
                 if (connection.State == ConnectionState.Closed)
                 {
                     connection.Open();
-                    tempValue = true;
+                    openedHere = true;
                 }
                 OleDbCommand command = new OleDbCommand();
 
@@ -727,18 +727,18 @@ namespace OlivePress
                 OleDbDataReader reader = command.ExecuteReader();
                 if (reader == null) throw new Exception("variable reader=null");
                 reader.Read();
-                i = reader.GetInt32(0);
+                count = reader.GetInt32(0);
 
                 reader.Close();
             }
             finally
             {
-                if (tempValue == true)
+                if (openedHere == true)
                 {
                     connection.Close();
                 }
             }
-            if (i >= 1)
+            if (count >= 1)
                 return true;
 
             return false;
@@ -756,17 +756,16 @@ namespace OlivePress
         /// </summary>
         private static void OnRowUpdating(object sender, OleDbRowUpdatingEventArgs e)
         {
-            OleDbCommand o = new OleDbCommand("SELECT MAX(RecordID) AS MaxRecordID FROM Records", e.Command.Connection);
+            OleDbCommand maxRecordIDCommand = new OleDbCommand("SELECT MAX(RecordID) AS MaxRecordID FROM Records", e.Command.Connection);
 
             if (e.StatementType == StatementType.Insert &&
                 e.Status == UpdateStatus.Continue)
             {
-                o.Connection = e.Command.Connection;
-                o.Transaction = e.Command.Transaction;
-                string cmdRes = o.ExecuteScalar().ToString();
+                maxRecordIDCommand.Connection = e.Command.Connection;
+                maxRecordIDCommand.Transaction = e.Command.Transaction;
+                string cmdRes = maxRecordIDCommand.ExecuteScalar().ToString();
                 if (String.IsNullOrEmpty(cmdRes)) cmdRes = "0"; 
-                int r = int.Parse(cmdRes);
-                e.Row["RecordID"] = r + 1;
+                e.Row["RecordID"] = int.Parse(cmdRes) + 1;
             }
         }
     }

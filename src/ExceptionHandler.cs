@@ -33,7 +33,7 @@ namespace OlivePress
         }
 
         /// <summary>
-        /// Το tick του event ExceptionsHandler.
+        /// Το tick του event ExceptionHandler.
         /// </summary>
         /// <param name="source"></param>
         /// <param name="e"></param>

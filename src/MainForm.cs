@@ -111,14 +111,14 @@ namespace OlivePress
                            // Compute returns DBNull, not null, when the Records table is empty, so
                            // this null test never fires and int.Parse on an empty string throws;
                            // the catch below then reports the error. With rows present, e.g. MAX
-                           // of 1, 2 and 7, tmp becomes 7.
-                           int tmp = lastRecordid == null ? 0 : int.Parse(lastRecordid.ToString());
+                           // of 1, 2 and 7, maxRecordId becomes 7.
+                           int maxRecordId = lastRecordid == null ? 0 : int.Parse(lastRecordid.ToString());
 
                            // Select returns DataRow[], and the cast to RecordsRow[] holds only
                            // because the typed table creates RecordsRow instances; lastRecord[0]
                            // assumes the maximum id matched exactly one row.
                            OlivePressDataSet.RecordsRow[] lastRecord =
-                               (OlivePressDataSet.RecordsRow[])Data.DataSet.Records.Select("RecordId = " + tmp);
+                               (OlivePressDataSet.RecordsRow[])Data.DataSet.Records.Select("RecordId = " + maxRecordId);
 
                            // Only the record with the highest RecordId may be deleted, so ids stay
                            // gapless at the top; with ids 5, 6 and 7 only record 7 enables both
@@ -404,9 +404,9 @@ namespace OlivePress
             try
             {
                 // displaying the about form
-                AboutForm ff = new AboutForm();
-                ff.ShowDialog();
-                ff.Dispose();
+                AboutForm aboutForm = new AboutForm();
+                aboutForm.ShowDialog();
+                aboutForm.Dispose();
             }
             catch (Exception ex)
             {
@@ -417,22 +417,22 @@ namespace OlivePress
 
         private void ribbon_MouseHover(object sender, EventArgs e)
         {
-            CommandBase b = ribbon.GetCommandAt(Cursor.Position.X, Cursor.Position.Y);
+            CommandBase command = ribbon.GetCommandAt(Cursor.Position.X, Cursor.Position.Y);
 
             // An exact type comparison is used, so subclasses of ButtonCommand get no supertip.
-            if (b != null && b.GetType() == typeof(Janus.Windows.Ribbon.ButtonCommand))
+            if (command != null && command.GetType() == typeof(Janus.Windows.Ribbon.ButtonCommand))
             {
-                Janus.Windows.Ribbon.ButtonCommand bcTmp = (ButtonCommand)b;
+                Janus.Windows.Ribbon.ButtonCommand button = (ButtonCommand)command;
 
                 // A button with no description keeps its default tooltip instead of an empty
                 // supertip.
-                if (bcTmp.SuperTipSettings != null && bcTmp.Description != "")
+                if (button.SuperTipSettings != null && button.Description != "")
                 {
                     superTip.HideActiveToolTip();
 
                     SuperTipSettings sts = new SuperTipSettings();
-                    sts.Text = bcTmp.Description;
-                    sts.HeaderText = bcTmp.Text;
+                    sts.Text = button.Description;
+                    sts.HeaderText = button.Text;
 
                     superTip.Show(sts);
                 }
@@ -675,17 +675,17 @@ namespace OlivePress
             {
                 // Canceled records are excluded from every total. SUM over no matching rows gives
                 // DBNull, which is shown as 0.
-                object aux1 = Data.DataSet.Records.Compute("SUM(Wrist)", "Canceled=False");
-                object aux2 = Data.DataSet.Records.Compute("SUM(Oil)", "Canceled=False");
-                object aux3 = Data.DataSet.Records.Compute("SUM(OilCore)", "Canceled=False");
-                object aux4 = Data.DataSet.Records.Compute("SUM(OilCoreFPA)", "Canceled=False");
+                object wristSumValue = Data.DataSet.Records.Compute("SUM(Wrist)", "Canceled=False");
+                object oilSumValue = Data.DataSet.Records.Compute("SUM(Oil)", "Canceled=False");
+                object oilCoreSumValue = Data.DataSet.Records.Compute("SUM(OilCore)", "Canceled=False");
+                object oilCoreFpaSumValue = Data.DataSet.Records.Compute("SUM(OilCoreFPA)", "Canceled=False");
 
                 // int.Parse fails when a sum holds a fraction, so Wrist, Oil and OilCore are
                 // expected to hold whole kilograms, e.g. 1200 and 300 show as 1500 kg.
-                int sumWrist = int.Parse(aux1 != DBNull.Value ? aux1.ToString() : "0");
-                int sumOil = int.Parse(aux2 != DBNull.Value ? aux2.ToString() : "0");
-                int sumOilCore = int.Parse(aux3 != DBNull.Value ? aux3.ToString() : "0");
-                double sumOilCoreFPA = double.Parse(aux4 != DBNull.Value ? aux4.ToString() : "0");
+                int sumWrist = int.Parse(wristSumValue != DBNull.Value ? wristSumValue.ToString() : "0");
+                int sumOil = int.Parse(oilSumValue != DBNull.Value ? oilSumValue.ToString() : "0");
+                int sumOilCore = int.Parse(oilCoreSumValue != DBNull.Value ? oilCoreSumValue.ToString() : "0");
+                double sumOilCoreFPA = double.Parse(oilCoreFpaSumValue != DBNull.Value ? oilCoreFpaSumValue.ToString() : "0");
 
 
                 totalWristLbl.Text = sumWrist.ToString() + " " + Resources.KilogramsText;
@@ -1008,10 +1008,7 @@ namespace OlivePress
 
                     for (int i = 0; i < contactsIDs.Count; i++)
                     {
-                        OlivePressDataSet.ContactsRow tmpRow =
-                            Data.DataSet.Contacts.FindByContactID(contactsIDs[i]);
-
-                        contacts[i] = tmpRow;
+                        contacts[i] = Data.DataSet.Contacts.FindByContactID(contactsIDs[i]);
                     }
                 }
                 else

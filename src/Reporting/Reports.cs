@@ -736,10 +736,9 @@ namespace OlivePress.Reporting
                 // because the final total below adds it to the net total.
                 double oilAmountWithFpa = 1 * recordsDT[0].Oil * Data.DataSet.Settings[0].OilPerKiloPrice * Data.DataSet.Settings[0].OilFPAFactor;
                 report.Fields["RecordSubreport"].Subreport.Fields["OilPriceWithFpaLbl"].Value = 1 * oilAmountWithFpa;
-                double wristAmount = 1 * recordsDT[0].Wrist * Data.DataSet.Settings[0].WristPerKiloPrice;
                 report.Fields["RecordSubreport"].Subreport.Fields["OilCorePriceLbl"].Value = 1 * recordsDT[0].OilCorePrice;
-                double wristAmountWithFpa = 1 * recordsDT[0].OilCorePrice * Data.DataSet.Settings[0].OilCoreFPAFactor;
-                report.Fields["RecordSubreport"].Subreport.Fields["OilCorePriceWithFpaLbl"].Value = 1 * wristAmountWithFpa;
+                double oilCoreAmountWithFpa = 1 * recordsDT[0].OilCorePrice * Data.DataSet.Settings[0].OilCoreFPAFactor;
+                report.Fields["RecordSubreport"].Subreport.Fields["OilCorePriceWithFpaLbl"].Value = 1 * oilCoreAmountWithFpa;
 
                 // Each value goes through ToString and back with decimal.Parse in the current
                 // culture, and is rounded to 2 places before adding. Rounding is to even at
@@ -753,7 +752,7 @@ namespace OlivePress.Reporting
                 report.Fields["RecordSubreport"].Subreport.Fields["FinalTotalPriceLbl"].Value = decimal.Parse(report.Fields["RecordSubreport"].Subreport.Fields["TotalPriceLbl"].Value.ToString()) + decimal.Parse(report.Fields["RecordSubreport"].Subreport.Fields["TotalPriceWithFpaLbl"].Value.ToString());
                 // Computed from the unrounded doubles, each rounded to 2 places with Math.Round,
                 // which also rounds to even at midpoints.
-                report.Fields["RecordSubreport"].Subreport.Fields["ReceivableAmountLbl"].Value = Math.Round(oilAmountWithFpa, 2) + Math.Round(wristAmountWithFpa, 2) + Math.Round(oilAmount, 2);
+                report.Fields["RecordSubreport"].Subreport.Fields["ReceivableAmountLbl"].Value = Math.Round(oilAmountWithFpa, 2) + Math.Round(oilCoreAmountWithFpa, 2) + Math.Round(oilAmount, 2);
 
                 // The factors are stored as fractions and shown as percentages, so 0.13 appears as
                 // 13.
@@ -787,17 +786,16 @@ namespace OlivePress.Reporting
                 report.Fields["RecordSubreport"].Subreport.Fields["OilPriceLbl"].Value = 1 * oilAmount;
                 double oilAmountWithFpa = 1 * recordsDT[0].Oil * Data.DataSet.Settings[0].OilPerKiloPrice * Data.DataSet.Settings[0].OilFPAFactor;
                 report.Fields["RecordSubreport"].Subreport.Fields["OilPriceWithFpaLbl"].Value = 1 * oilAmountWithFpa;
-                double wristAmount = 1 * recordsDT[0].Wrist * Data.DataSet.Settings[0].WristPerKiloPrice;
                 report.Fields["RecordSubreport"].Subreport.Fields["OilCorePriceLbl"].Value = 1 * recordsDT[0].OilCorePrice;
-                double wristAmountWithFpa = 1 * recordsDT[0].OilCorePrice * Data.DataSet.Settings[0].OilCoreFPAFactor;
-                report.Fields["RecordSubreport"].Subreport.Fields["OilCorePriceWithFpaLbl"].Value = 1 * wristAmountWithFpa;
+                double oilCoreAmountWithFpa = 1 * recordsDT[0].OilCorePrice * Data.DataSet.Settings[0].OilCoreFPAFactor;
+                report.Fields["RecordSubreport"].Subreport.Fields["OilCorePriceWithFpaLbl"].Value = 1 * oilCoreAmountWithFpa;
 
                 report.Fields["RecordSubreport"].Subreport.Fields["TotalPriceLbl"].Value = decimal.Round(decimal.Parse(report.Fields["RecordSubreport"].Subreport.Fields["OilPriceLbl"].Value.ToString()), 2) + 
                                                                                            decimal.Round(decimal.Parse(report.Fields["RecordSubreport"].Subreport.Fields["OilCorePriceLbl"].Value.ToString()), 2);
                 report.Fields["RecordSubreport"].Subreport.Fields["TotalPriceWithFpaLbl"].Value = decimal.Round(decimal.Parse(report.Fields["RecordSubreport"].Subreport.Fields["OilPriceWithFpaLbl"].Value.ToString()), 2) +
                                                                                                   decimal.Round(decimal.Parse(report.Fields["RecordSubreport"].Subreport.Fields["OilCorePriceWithFpaLbl"].Value.ToString()), 2);
                 report.Fields["RecordSubreport"].Subreport.Fields["FinalTotalPriceLbl"].Value = decimal.Parse(report.Fields["RecordSubreport"].Subreport.Fields["TotalPriceLbl"].Value.ToString()) + decimal.Parse(report.Fields["RecordSubreport"].Subreport.Fields["TotalPriceWithFpaLbl"].Value.ToString());
-                report.Fields["RecordSubreport"].Subreport.Fields["ReceivableAmountLbl"].Value = Math.Round(oilAmountWithFpa, 2) + Math.Round(wristAmountWithFpa, 2) + Math.Round(oilAmount, 2);
+                report.Fields["RecordSubreport"].Subreport.Fields["ReceivableAmountLbl"].Value = Math.Round(oilAmountWithFpa, 2) + Math.Round(oilCoreAmountWithFpa, 2) + Math.Round(oilAmount, 2);
 
                 report.Fields["RecordSubreport"].Subreport.Fields["OilFPAFactorLbl"].Value = Data.DataSet.Settings[0].OilFPAFactor * 100;
                 report.Fields["RecordSubreport"].Subreport.Fields["OilCoreFPAFactorLbl"].Value = Data.DataSet.Settings[0].OilCoreFPAFactor * 100;
@@ -928,10 +926,9 @@ namespace OlivePress.Reporting
                 report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilPriceLbl"].Value = -1 * oilAmount;
                 double oilAmountWithFpa = recordsDT[0].Oil * Data.DataSet.Settings[0].OilPerKiloPrice * Data.DataSet.Settings[0].OilFPAFactor;
                 report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilPriceWithFpaLbl"].Value = -1 * oilAmountWithFpa;
-                double wristAmount = -1 * recordsDT[0].Wrist * Data.DataSet.Settings[0].WristPerKiloPrice;
                 report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilCorePriceLbl"].Value = -1 * recordsDT[0].OilCorePrice;
-                double wristAmountWithFpa = recordsDT[0].OilCorePrice * Data.DataSet.Settings[0].OilCoreFPAFactor;
-                report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilCorePriceWithFpaLbl"].Value = -1 * wristAmountWithFpa;
+                double oilCoreAmountWithFpa = recordsDT[0].OilCorePrice * Data.DataSet.Settings[0].OilCoreFPAFactor;
+                report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilCorePriceWithFpaLbl"].Value = -1 * oilCoreAmountWithFpa;
 
                 report.Fields["CanceledRecordSubreport"].Subreport.Fields["TotalPriceLbl"].Value = decimal.Round(decimal.Parse(report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilPriceLbl"].Value.ToString()), 2) +
                                                                                                    decimal.Round(decimal.Parse(report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilCorePriceLbl"].Value.ToString()), 2);
@@ -940,7 +937,7 @@ namespace OlivePress.Reporting
                 report.Fields["CanceledRecordSubreport"].Subreport.Fields["FinalTotalPriceLbl"].Value = decimal.Parse(report.Fields["CanceledRecordSubreport"].Subreport.Fields["TotalPriceLbl"].Value.ToString()) + decimal.Parse(report.Fields["CanceledRecordSubreport"].Subreport.Fields["TotalPriceWithFpaLbl"].Value.ToString());
                 // The sum is rounded first and then negated. For example, 50 + 6.5 + tax on the
                 // core gives -(56.5 + that tax).
-                report.Fields["CanceledRecordSubreport"].Subreport.Fields["ReceivableAmountLbl"].Value = -1 * (Math.Round(oilAmountWithFpa, 2) + Math.Round(wristAmountWithFpa, 2) + Math.Round(oilAmount, 2));
+                report.Fields["CanceledRecordSubreport"].Subreport.Fields["ReceivableAmountLbl"].Value = -1 * (Math.Round(oilAmountWithFpa, 2) + Math.Round(oilCoreAmountWithFpa, 2) + Math.Round(oilAmount, 2));
 
                 // This appends to the text already in the layout label, so the label must be set
                 // in the layout. Because the layout is reloaded on every call, the number is never
@@ -973,17 +970,16 @@ namespace OlivePress.Reporting
                 report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilPriceLbl"].Value = -1 * oilAmount;
                 double oilAmountWithFpa = recordsDT[0].Oil * Data.DataSet.Settings[0].OilPerKiloPrice * Data.DataSet.Settings[0].OilFPAFactor;
                 report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilPriceWithFpaLbl"].Value = -1 * oilAmountWithFpa;
-                double wristAmount = -1 * recordsDT[0].Wrist * Data.DataSet.Settings[0].WristPerKiloPrice;
                 report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilCorePriceLbl"].Value = -1 * recordsDT[0].OilCorePrice;
-                double wristAmountWithFpa = recordsDT[0].OilCorePrice * Data.DataSet.Settings[0].OilCoreFPAFactor;
-                report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilCorePriceWithFpaLbl"].Value = -1 * wristAmountWithFpa;
+                double oilCoreAmountWithFpa = recordsDT[0].OilCorePrice * Data.DataSet.Settings[0].OilCoreFPAFactor;
+                report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilCorePriceWithFpaLbl"].Value = -1 * oilCoreAmountWithFpa;
 
                 report.Fields["CanceledRecordSubreport"].Subreport.Fields["TotalPriceLbl"].Value = decimal.Round(decimal.Parse(report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilPriceLbl"].Value.ToString()), 2) + 
                                                                                                    decimal.Round(decimal.Parse(report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilCorePriceLbl"].Value.ToString()), 2);
                 report.Fields["CanceledRecordSubreport"].Subreport.Fields["TotalPriceWithFpaLbl"].Value = decimal.Round(decimal.Parse(report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilPriceWithFpaLbl"].Value.ToString()), 2) +
                                                                                                           decimal.Round(decimal.Parse(report.Fields["CanceledRecordSubreport"].Subreport.Fields["OilCorePriceWithFpaLbl"].Value.ToString()), 2);
                 report.Fields["CanceledRecordSubreport"].Subreport.Fields["FinalTotalPriceLbl"].Value = decimal.Parse(report.Fields["CanceledRecordSubreport"].Subreport.Fields["TotalPriceLbl"].Value.ToString()) + decimal.Parse(report.Fields["CanceledRecordSubreport"].Subreport.Fields["TotalPriceWithFpaLbl"].Value.ToString());
-                report.Fields["CanceledRecordSubreport"].Subreport.Fields["ReceivableAmountLbl"].Value = -1 * (Math.Round(oilAmountWithFpa, 2) + Math.Round(wristAmountWithFpa, 2) + Math.Round(oilAmount, 2));
+                report.Fields["CanceledRecordSubreport"].Subreport.Fields["ReceivableAmountLbl"].Value = -1 * (Math.Round(oilAmountWithFpa, 2) + Math.Round(oilCoreAmountWithFpa, 2) + Math.Round(oilAmount, 2));
 
                 report.Fields["CanceledRecordSubreport"].Subreport.Fields["CancelsLbl"].Value += recordsDT[0].RecordID.ToString();
 
